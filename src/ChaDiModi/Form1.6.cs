@@ -1,0 +1,1224 @@
+using System.Windows.Forms;
+using ScottPlot;
+using ScottPlot.WinForms;
+using System.IO;
+using System.Text;
+using Microsoft.VisualBasic;
+using System.IO.Compression;
+using System.Text.RegularExpressions;
+using Microsoft.VisualBasic.FileIO;
+
+namespace ChaDiModi
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Writes the cycle report for one of two input panels: 1 reads the first panel's controls
+        /// and ActiveChannelIndex, 2 reads the second panel's controls and GroupBIndex. With any
+        /// other value SelectedGroup keeps its earlier value and every panel-specific header field
+        /// is skipped.
+        /// </summary>
+        private void ExportCycleReport(int iWho_Called)
+        {
+            DialogResult dr;
+            string preFilename = "";
+            if (iWho_Called == 1)
+            {
+                // Drops the last three characters, assumed to be a three-letter extension, and
+                // keeps the dot, so "run01.csv" becomes "run01.cyc.csv". A shorter path makes
+                // Remove throw.
+                preFilename = SourceFileName.Remove(SourceFileName.Length - 3) + "cyc.csv";
+            }
+            else
+            {
+                preFilename = ExportFilePath.Remove(ExportFilePath.Length - 3) + "cyc.csv";
+            }
+            // When IsApplying is 0 the user picks the target in a dialog, seeded with the name
+            // without ".csv". Any other value writes straight to the derived name with no prompt.
+            if (IsApplying == 0)
+            {
+                string fileN = Path.GetFileNameWithoutExtension(preFilename);
+                SaveFileDialog Repeatted = new SaveFileDialog();
+                Repeatted.FileName = fileN;
+                Repeatted.Filter = "CSV file(*.csv)|*.csv";
+                dr = Repeatted.ShowDialog();
+                // The chosen path replaces the derived one. If the dialog is cancelled, dr is not
+                // OK and nothing is written.
+                preFilename = Repeatted.FileName;
+            }
+            else
+            {
+                dr = DialogResult.OK;
+            }
+            if (dr == DialogResult.OK)
+            {
+                if (iWho_Called == 1)
+                {
+                    // SelectedGroup indexes every per-series array below, so it must be set before
+                    // the first header line.
+                    SelectedGroup = ActiveChannelIndex;
+                }
+                else if (iWho_Called == 2)
+                {
+                    SelectedGroup = GroupBIndex;
+                }
+                StreamWriter MYF2;
+                try
+                {
+                    // false truncates an existing file instead of appending. Only IOException is
+                    // caught, so a path the dialog returns empty or an access error propagates to
+                    // the caller.
+                    MYF2 = new StreamWriter(preFilename, false);
+                }
+                catch (IOException)
+                {
+                    MessageBox.Show("同じファイル名のファイルが使用中です。閉じてから試してください。", "教えて姉さん");
+                    return;
+                }
+                // スイープかどうか
+                int iANSW;
+                // iANSW is 1 only for a "SWEEP" series. It picks the percentage table layout below
+                // and gates the Eff Froz columns.
+                if (SeriesNames[SelectedGroup] == "SWEEP")
+                {
+                    iANSW = 1;
+                }
+                else
+                {
+                    iANSW = 0;
+                }
+
+                // ファイルの形式、サンプル名などの基本情報を出力
+                if(SeriesNames[SelectedGroup]== "DCIR" | SeriesNames[SelectedGroup] == "SWEEP")
+                {
+                    MYF2.WriteLine("Evlatia_BTS_001,"+ SeriesNames[SelectedGroup]);
+                }
+                else
+                {
+                    MYF2.WriteLine("Evlatia_BTS_001");
+                }
+                
+                MYF2.WriteLine("");
+                MYF2.Write("Sample Name,");
+                if (iWho_Called == 1)
+                {
+                    // An empty sample name is filled from SaveDialog.FileName and written back
+                    // into the text box, so the box stays filled after export.
+                    if (string.IsNullOrEmpty(TextBox10.Text))
+                    {
+                        TextBox10.Text = SaveDialog.FileName;
+                    }
+                    MYF2.WriteLine(TextBox10.Text);
+                }
+                else if(iWho_Called == 2)
+                {
+                    if (string.IsNullOrEmpty(TextBox24.Text))
+                    {
+                        TextBox24.Text = SaveDialog.FileName;
+                    }
+                    MYF2.WriteLine(TextBox24.Text);
+                }
+                
+                // The Description field is taken from SeriesUnits, not from a text box.
+                MYF2.Write("Description,");
+                MYF2.WriteLine(SeriesUnits[SelectedGroup]);
+
+                MYF2.Write("Charge Capacity,");
+                if (SeriesOrderA[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(",Charge Power,");
+                if (SeriesOrderB[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(",Discharge Capacity,");
+                if (SeriesOrderC[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(",Discharge Power,");
+                if (SeriesOrderD[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(",Eff,");
+                // Eff is reported true when either the E or the F series flag is set.
+                if (SeriesOrderF[SelectedGroup] == 1 || SeriesOrderE[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(",Eff Froz,");
+                // Eff Froz is true only for a sweep series with that panel's checkbox ticked. The
+                // same condition decides whether relative values are written in the curve section.
+                if (iWho_Called == 1)
+                {
+                    if (iANSW == 1 && CheckBox23.Checked==true)
+                    {
+                        MYF2.Write("true");
+                    }
+                    else
+                    {
+                        MYF2.Write("false");
+                    }
+                } else if (iWho_Called == 2)
+                {
+                    if (iANSW == 1 && CheckBox25.Checked == true)
+                    {
+                        MYF2.Write("true");
+                    }
+                    else
+                    {
+                        MYF2.Write("false");
+                    }
+                }
+
+                // The next four labels come from ResourceStrings, so their text and leading
+                // separators are defined there.
+                MYF2.Write(ResourceStrings.GetString(36117));
+                if (SeriesOrderJ[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(ResourceStrings.GetString(36120));
+                if (SeriesOrderH[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(ResourceStrings.GetString(36138));
+                if (SeriesOrderK[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+
+                MYF2.Write(ResourceStrings.GetString(36157));
+                if (SeriesOrderL[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+                // The AUX values end the line. An empty box writes "." so the field is never
+                // blank.
+                if (iWho_Called == 1)
+                {
+                    MYF2.Write(",ChargeAUX,");
+                    if (string.IsNullOrEmpty(GroupACycleBox.Text))
+                    {
+                        MYF2.WriteLine(".");
+                    }
+                    else
+                    {
+                        MYF2.WriteLine(GroupACycleBox.Text);
+                    }
+                    MYF2.Write(",DisChargeAUX,");
+                    if (string.IsNullOrEmpty(TextBox43.Text))
+                    {
+                        MYF2.WriteLine(".");
+                    }
+                    else
+                    {
+                        MYF2.WriteLine(TextBox43.Text);
+                    }
+                }
+                else if (iWho_Called == 2)
+                {
+                    MYF2.Write(",ChargeAUX,");
+                    if (string.IsNullOrEmpty(GroupBCycleBox.Text))
+                    {
+                        MYF2.WriteLine(".");
+                    }
+                    else
+                    {
+                        MYF2.WriteLine(GroupBCycleBox.Text);
+                    }
+                    MYF2.Write(",DisChargeAUX,");
+                    if (string.IsNullOrEmpty(TextBox45.Text))
+                    {
+                        MYF2.WriteLine(".");
+                    }
+                    else
+                    {
+                        MYF2.WriteLine(TextBox45.Text);
+                    }
+                }
+
+                // グループ化
+                if (SeriesOrderH[SelectedGroup] == 1)
+                {
+                    MYF2.Write("Group,");
+                    if (iWho_Called == 1)
+                    {
+                        MYF2.Write(TextBox14.Text + ResourceStrings.GetString(37514));
+                    }
+                    else
+                    {
+                        MYF2.Write(TextBox23.Text + ResourceStrings.GetString(37514));
+                    }
+                }
+
+                // 任意のパス1
+                MYF2.Write("Spare,");
+                if (SeriesOrderI[SelectedGroup] == 1)
+                {
+                    MYF2.Write("true");
+                }
+                else
+                {
+                    MYF2.Write("false");
+                }
+                if (SeriesOrderI[SelectedGroup] == 1)
+                {
+                    MYF2.Write(",Spare Path,");
+                    if (iWho_Called == 1)
+                    {
+                        MYF2.Write(TextBox18.Text + "," + TextBox19.Text + ResourceStrings.GetString(37557));
+                    }
+                    else
+                    {
+                        MYF2.Write(TextBox21.Text + "," + TextBox20.Text + ResourceStrings.GetString(37557));
+                    }
+                }
+
+                MYF2.Write("Title,");
+
+                string nyaallTest = "";
+                // Joins every entry of CycleIndexSets with the resource separator, then drops one
+                // trailing character. This assumes the separator is one character long. An empty
+                // CycleIndexSets makes Remove(-1) throw.
+                for (int i = 0; i < CycleIndexSets[SelectedGroup].Length; i++)
+                {
+                    nyaallTest = nyaallTest + CycleIndexSets[SelectedGroup][i].ToString() + ResourceStrings.GetString(37442);
+                }
+                nyaallTest = nyaallTest.Remove(nyaallTest.Length - 1);
+                MYF2.Write(nyaallTest + "\r\n");
+
+                
+                // The settings block has the same line order for both panels but reads from
+                // different controls. Keep both branches in step when adding a field.
+                if (iWho_Called == 1)
+                {
+                    // 固定設定電圧
+                    MYF2.Write("Set Voltage,");
+                    if (!string.IsNullOrEmpty(TextBox13.Text))
+                    {
+                        MYF2.Write(TextBox13.Text + ResourceStrings.GetString(37466));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37478));
+                    }
+
+                    // The extra value is appended only when the label shows the resource text
+                    // compared here, and it ends the Set Voltage line itself.
+                    if (Label22.Text == ResourceStrings.GetString(37473))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37485));
+                        MYF2.Write(Label02.Text + "\r\n");
+                    }
+
+                    if (string.IsNullOrEmpty(RatedCapacityBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37376));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37413) + RatedCapacityBox.Text);
+                    }
+                    // Each value/unit pair ends its line through the checked radio button. If none
+                    // of the listed buttons is checked, no newline is written and the next field
+                    // joins the same line.
+                    if (RadioButton03.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                    }
+                    if (RadioButton02.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                    }
+                    if (RadioButton01.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                    }
+
+                    if (string.IsNullOrEmpty(NominalVoltageBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37825));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37848) + NominalVoltageBox.Text);
+                    }
+                    if (RadioButton10.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                    }
+                    if (RadioButton09.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                    }
+                    if (RadioButton08.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                    }
+
+                    if (string.IsNullOrEmpty(InternalResistanceBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37873));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37762) + InternalResistanceBox.Text);
+                    }
+                    if (RadioButton14.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                    }
+                    if (RadioButton13.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                    }
+
+                    if (string.IsNullOrEmpty(MaxCurrentBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37781));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37798) + MaxCurrentBox.Text);
+                    }
+                    if (RadioButton12.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37801));
+                    }
+                    if (RadioButton11.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37813));
+                    }
+
+                    // Only the first checked mode writes a line. With no mode checked, this line
+                    // is omitted entirely.
+                    if (GroupAModeOneRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupAPrimaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAPrimaryBox.Text + ResourceStrings.GetString(37724));
+                        }
+                    }
+                    else if (GroupAModeTwoRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupAPrimaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37735));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAPrimaryBox.Text + ResourceStrings.GetString(37746));
+                        }
+                    }
+                    else if (GroupAModeThreeRadio.Checked == true)
+                    {
+                        // Mode three tests the secondary box for emptiness but also prints the
+                        // area box, which is not tested.
+                        if (string.IsNullOrEmpty(GroupASecondaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAAreaBox.Text + ResourceStrings.GetString(37758) + GroupASecondaryBox.Text);
+                        }
+                    }
+                    else if (GroupAModeFourRadio.Checked == true)
+                    {
+                        // Mode four needs all three of start, mid and end. If any is empty, the
+                        // placeholder line is written instead.
+                        if (string.IsNullOrEmpty(GroupAStartBox.Text) || string.IsNullOrEmpty(GroupAMidBox.Text) || string.IsNullOrEmpty(GroupAEndBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAResultBox.Text + ResourceStrings.GetString(37647) + GroupAStartBox.Text + "," + GroupAMidBox.Text + "," + GroupAEndBox.Text);
+                        }
+                    }
+                    MYF2.WriteLine(ResourceStrings.GetString(37663) + Label17.Text);
+                }
+                else if (iWho_Called == 2)
+                {
+                    // 固定設定電圧
+                    MYF2.Write("Set Voltage,");
+                    if (!string.IsNullOrEmpty(TextBox22.Text))
+                    {
+                        MYF2.Write(TextBox22.Text + ResourceStrings.GetString(37466));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37478));
+                    }
+
+                    if (Label25.Text == ResourceStrings.GetString(37473))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37485));
+                        MYF2.Write(Label37.Text + "\r\n");
+                    }
+
+                    if (string.IsNullOrEmpty(DischargeRateBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37376));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37413) + DischargeRateBox.Text);
+                    }
+                    if (RadioButton25.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                    }
+                    if (RadioButton26.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                    }
+                    if (RadioButton24.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                    }
+
+                    if (string.IsNullOrEmpty(ChargeRateBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37825));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37848) + ChargeRateBox.Text);
+                    }
+                    if (RadioButton22.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                    }
+                    if (RadioButton23.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                    }
+                    if (RadioButton21.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                    }
+
+                    if (string.IsNullOrEmpty(CutoffCurrentBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37873));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37762) + CutoffCurrentBox.Text);
+                    }
+                    if (RadioButton20.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                    }
+                    if (RadioButton18.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                    }
+
+                    if (string.IsNullOrEmpty(EndVoltageBox.Text))
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37781));
+                    }
+                    else
+                    {
+                        MYF2.Write(ResourceStrings.GetString(37798) + EndVoltageBox.Text);
+                    }
+                    if (RadioButton17.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37801));
+                    }
+                    if (RadioButton16.Checked == true)
+                    {
+                        MYF2.WriteLine(ResourceStrings.GetString(37813));
+                    }
+
+                    // On this panel the primary and secondary boxes swap roles relative to the
+                    // first panel. Modes one and two print the secondary box, and mode three
+                    // prints the primary box.
+                    if (GroupBModeOneRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBSecondaryBox.Text + ResourceStrings.GetString(37724));
+                        }
+                    }
+                    else if (GroupBModeTwoRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37735));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBSecondaryBox.Text + ResourceStrings.GetString(37746));
+                        }
+                    }
+                    else if (GroupBModeThreeRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBAreaBox.Text + ResourceStrings.GetString(37758) + GroupBPrimaryBox.Text);
+                        }
+                    }
+                    else if (GroupBModeFourRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupBStartBox.Text) || string.IsNullOrEmpty(GroupBMidBox.Text) || string.IsNullOrEmpty(GroupBEndBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBResultBox.Text + ResourceStrings.GetString(37647) + GroupBStartBox.Text + "," + GroupBMidBox.Text + "," + GroupBEndBox.Text);
+                        }
+                    }
+                    MYF2.WriteLine(ResourceStrings.GetString(37663) + Label29.Text);
+                }
+                MYF2.Write("Charge.Step[t],");
+                MYF2.Write(CycleKindsA[SelectedGroup].ToString() + ",");
+                // The rates are formatted through a composite format string from ResourceStrings,
+                // so precision and culture follow that string.
+                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateA[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37557));
+                MYF2.Write(ResourceStrings.GetString(37071) + CycleKindsB[SelectedGroup].ToString() + ",");
+                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateB[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37557));
+                MYF2.Write(ResourceStrings.GetString(37092) + CycleKindsC[SelectedGroup].ToString() + ",");
+                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateC[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37117));
+                MYF2.Write(ResourceStrings.GetString(37112) + CycleKindsD[SelectedGroup].ToString() + ",");
+                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateD[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37117));
+                // The Max counts are zero-based upper indexes. The tables below write count + 1
+                // rows.
+                MYF2.WriteLine("Max Charge Cycle,," + Max_charge_cycle_N[SelectedGroup].ToString());
+                MYF2.WriteLine("Max Discharge Cycle,," + Max_discharge_cycle_N[SelectedGroup].ToString());
+                MYF2.WriteLine("Max Rest Cycle,," + Max_rest_cycle_N[SelectedGroup].ToString());
+                MYF2.WriteLine("Max Cycle,," + Max_cycle_N[SelectedGroup].ToString());
+
+                int bElem;
+                // bElem is the larger of Max_cycle_N and Max_rest_cycle_N, so the reset table
+                // covers the longest series. For example, 9 and 12 give 13 reset rows.
+                if (Max_cycle_N[SelectedGroup] > Max_rest_cycle_N[SelectedGroup])
+                {
+                    bElem = Max_cycle_N[SelectedGroup];
+                }
+                else
+                {
+                    bElem = Max_rest_cycle_N[SelectedGroup];
+                }
+                MYF2.WriteLine(ResourceStrings.GetString(36964) + bElem.ToString());
+
+                // ^^^^^ここまではモード問わない基本情報
+
+                if (iANSW == 0)
+                {
+                    // Cycleごとの容量(%表記無し)
+                    MYF2.WriteLine("\r\nCYCLE NO.,Charge.Step Capacity[mAh],Charge.Step Energy[mWh],Disharge.Step Capacity[mAh],Disharge.Step Energy[mWh]");
+                    // One row per cycle up to Max_cycle_N inclusive. Cycle numbers are shown
+                    // 1-based.
+                    for (int ii = 0; ii < Max_cycle_N[SelectedGroup] + 1; ii++)
+                    {
+                        MYF2.Write((ii + 1).ToString() + ",");
+                        // Cycles beyond a step's own maximum get empty cells, so the columns stay
+                        // aligned.
+                        if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
+                        {
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                        }
+                        else
+                        {
+                            MYF2.Write(",,");
+                        }
+
+                        if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
+                        {
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                        }
+                        else
+                        {
+                            MYF2.Write(",,");
+                        }
+                        MYF2.Write("\r\n");
+                    }
+                }
+                else
+                {
+                    // Reference cycle indexes for the percentage columns. With the checkbox ticked
+                    // they come from CycleKindsA–D. Otherwise all four use the typed 1-based cycle
+                    // minus one, so typing 1 uses cycle index 0. int.Parse throws on empty or
+                    // non-numeric text.
+                    int refBunbo;
+                    int refBunbo2;
+                    int refBunbo3;
+                    int refBunbo4;
+                    if (iWho_Called == 1)
+                    {
+                        if (CheckBox24.Checked == true)
+                        {
+                            refBunbo = CycleKindsA[SelectedGroup];
+                            refBunbo2 = CycleKindsB[SelectedGroup];
+                            refBunbo3 = CycleKindsC[SelectedGroup];
+                            refBunbo4 = CycleKindsD[SelectedGroup];
+                        }
+                        else
+                        {
+                            refBunbo = int.Parse(TextBox41.Text) - 1;
+                            refBunbo2 = int.Parse(TextBox41.Text) - 1;
+                            refBunbo3 = int.Parse(TextBox41.Text) - 1;
+                            refBunbo4 = int.Parse(TextBox41.Text) - 1;
+                        }
+                    }
+                    else
+                    {
+                        if (CheckBox26.Checked == true)
+                        {
+                            refBunbo = CycleKindsA[SelectedGroup];
+                            refBunbo2 = CycleKindsB[SelectedGroup];
+                            refBunbo3 = CycleKindsC[SelectedGroup];
+                            refBunbo4 = CycleKindsD[SelectedGroup];
+                        }
+                        else
+                        {
+                            refBunbo = int.Parse(TextBox42.Text) - 1;
+                            refBunbo2 = int.Parse(TextBox42.Text) - 1;
+                            refBunbo3 = int.Parse(TextBox42.Text) - 1;
+                            refBunbo4 = int.Parse(TextBox42.Text) - 1;
+                        }
+                    }
+                    // Cycleごとの容量(%付き)
+                    MYF2.WriteLine("CYCLE NO.,Charge.Step Capacity[mAh],Charge.Step Energy[mWh],Disharge.Step Capacity[mAh],Disharge.Step Energy[mWh],Charge.Step Capacity[%],Charge.Step Energy[%],Disharge.Step Capacity[%],Disharge.Step Energy[%],1/1 Capacity[%],1/1 Energy[%]");
+                    for (int ii = 0; ii < Max_cycle_N[SelectedGroup] + 1; ii++)
+                    {
+                        MYF2.Write((ii + 1).ToString() + ",");
+                        if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
+                        {
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                        }
+                        else
+                        {
+                            MYF2.Write(",,");
+                        }
+
+                        if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
+                        {
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii]);
+                            MYF2.Write(",");
+                        }
+                        else
+                        {
+                            MYF2.Write(",,");
+                        }
+
+                        // Percent relative to the reference cycle, for example 95 mAh over a
+                        // reference of 100 mAh gives 95. A zero reference yields Infinity or NaN,
+                        // because these are doubles.
+                        if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
+                        {
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][refBunbo] * 100d);
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii] / Cycle_charge_Wh[SelectedGroup][refBunbo3] * 100d);
+                            MYF2.Write(",");
+                        }
+                        else
+                        {
+                            MYF2.Write(",,");
+                        }
+
+                        if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
+                        {
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_discharge_mAh[SelectedGroup][refBunbo2] * 100d);
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii] / Cycle_discharge_Wh[SelectedGroup][refBunbo4] * 100d);
+                            MYF2.Write(",");
+                        }
+
+                        else
+                        {
+                            MYF2.Write(",,");
+                        }
+
+
+                        // Efficiency is written only when both a charge and a discharge value
+                        // exist for the cycle. "1/1" gives discharge over charge, and any other
+                        // choice gives the inverse.
+                        if (ii < Max_charge_cycle_N[SelectedGroup] + 1 && (ii < Max_discharge_cycle_N[SelectedGroup] + 1))
+                        {
+                            if (ComboBox05.Text == "1/1")
+                            {
+                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][ii] * 100d);
+                                MYF2.Write(",");
+                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_discharge_Wh[SelectedGroup][ii] / Cycle_charge_Wh[SelectedGroup][ii] * 100d);
+                            }
+                            else
+                            {
+                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_charge_mAh[SelectedGroup][ii] / Cycle_discharge_mAh[SelectedGroup][ii] * 100d);
+                                MYF2.Write(",");
+                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_charge_Wh[SelectedGroup][ii] / Cycle_discharge_Wh[SelectedGroup][ii] * 100d);
+
+                            }
+                        }
+                        MYF2.Write("\r\n");
+                    }
+                    // Cycleごとの容量(%付き)ここまで
+                }
+                // Reset Mark
+                MYF2.WriteLine("Reset Cycle");
+
+                // Reset rows are 0-based and cover bElem + 1 entries. CycleIndexSetsB, C and D are
+                // each read only up to their own maximum.
+                for (int ii = 0; ii < bElem + 1; ii++)
+                {
+                    MYF2.Write(ii.ToString() + ",");
+                    if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
+                    {
+                        MYF2.Write(CycleIndexSetsB[SelectedGroup][ii].ToString() + ",");
+                    }
+                    else
+                    {
+                        MYF2.Write(",");
+                    }
+
+                    if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
+                    {
+                        MYF2.Write(CycleIndexSetsC[SelectedGroup][ii].ToString() + ",");
+                    }
+                    else
+                    {
+                        MYF2.Write(",");
+                    }
+                    if (ii < Max_rest_cycle_N[SelectedGroup] + 1)
+                    {
+                        MYF2.Write(CycleIndexSetsD[SelectedGroup][ii].ToString() + ",");
+                    }
+                    else
+                    {
+                        MYF2.Write(",");
+                    }
+                    MYF2.Write("\r\n");
+                }
+                // Reset Mark ここまで
+                // プロット用の生データ
+                int SweepIdx = 0;
+                int ContinuousIdx = 0;
+                int DcIdx = 0;
+                MYF2.WriteLine(ResourceStrings.GetString(37176));
+                // Walks the step sequence in order. Codes 2, 0 and 1 each advance their own
+                // counter, so the n-th step of a kind uses the n-th curve set and point count of
+                // that kind. Any other code writes nothing.
+                for (int ii = 0; ii < CycleIndexSets[SelectedGroup].Length; ii++)
+                {
+                    if (CycleIndexSets[SelectedGroup][ii] == 2)
+                    {
+                        // The sweep point count is taken from CycleIndexSetsD, the same array used
+                        // for the rest column of the reset table.
+                        for (int jj = 0; jj < CycleIndexSetsD[SelectedGroup][SweepIdx]; jj++)
+                        {
+                            // The phase label precedes the first point without a separator or
+                            // newline, so it shares that row with the first data cell.
+                            if (jj == 0)
+                            {
+                                MYF2.Write("Sweep No," + SweepIdx.ToString());
+                            }
+                            MYF2.Write("SWEEP");
+                            MYF2.Write(",");
+                            if (SeriesOrderG[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            // The relative column subtracts the phase's first point, so every
+                            // phase starts at 0.
+                            if ((iWho_Called == 1 && iANSW == 1 && CheckBox23.Checked == true) || (iWho_Called == 2 && iANSW == 1 && CheckBox25.Checked == true))
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj] - CurveGroup06[SelectedGroup][SweepIdx][0]);
+                            }
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(38573), CurveGroup03[SelectedGroup][SweepIdx][jj]);
+                            MYF2.Write(",");
+                            if (SeriesOrderC[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup09[SelectedGroup][SweepIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderA[SelectedGroup] == 1)
+                            {
+                                // For sweeps, these columns write a fixed resource string instead
+                                // of a curve value.
+                                MYF2.Write(ResourceStrings.GetString(38591));
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderB[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38591));
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderH[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38591));
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderI[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38591));
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderJ[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38589), CurveGroup24[SelectedGroup][SweepIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderK[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup27[SelectedGroup][SweepIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderL[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup30[SelectedGroup][SweepIdx][jj]);
+                            }
+                            MYF2.Write("\r\n");
+                        }
+                        SweepIdx++;
+                    }
+                    else if (CycleIndexSets[SelectedGroup][ii] == 0)
+                    {
+                        for (int jj = 0; jj < CycleIndexSetsB[SelectedGroup][ContinuousIdx]; jj++)
+                        {
+                            if (jj == 0)
+                            {
+                                MYF2.Write("Continuous Charge Phase No," + ContinuousIdx.ToString());
+                            }
+                            MYF2.Write("CH3");
+                            MYF2.Write(",");
+                            if (SeriesOrderG[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            // The two checks are exclusive by panel. At most one relative value is
+                            // written per row.
+                            if (iWho_Called == 1 && iANSW == 1 && CheckBox23.Checked == true)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
+                            }
+                            if (iWho_Called == 2 && iANSW == 1 && CheckBox25.Checked == true)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
+                            }
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(38573), CurveGroup01[SelectedGroup][ContinuousIdx][jj]);
+                            MYF2.Write(",");
+                            if (SeriesOrderC[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup07[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderA[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup10[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderB[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup13[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderH[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup16[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderI[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup19[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderJ[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38589), CurveGroup22[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderK[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup25[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderL[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup28[SelectedGroup][ContinuousIdx][jj]);
+                            }
+                            MYF2.Write("\r\n");
+                        }
+                        ContinuousIdx++;
+                    }
+                    else if (CycleIndexSets[SelectedGroup][ii] == 1)
+                    {
+                        for (int jj = 0; jj < CycleIndexSetsC[SelectedGroup][DcIdx]; jj++)
+                        {
+                            if (jj == 0)
+                            {
+                                MYF2.Write("Continuous Discharge Phase No," + DcIdx.ToString());
+                            }
+                            MYF2.Write("DCH");
+                            MYF2.Write(",");
+                            if (SeriesOrderG[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (iWho_Called == 1 && iANSW == 1 && CheckBox23.Checked == true)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
+                            }
+                            if (iWho_Called == 2 && iANSW == 1 && CheckBox25.Checked == true)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
+                            }
+                            MYF2.Write(",");
+                            MYF2.Write(ResourceStrings.GetString(38573), CurveGroup02[SelectedGroup][DcIdx][jj]);
+                            MYF2.Write(",");
+                            if (SeriesOrderC[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup08[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderA[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup11[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderB[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup14[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderH[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup17[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderI[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup20[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderJ[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38589), CurveGroup23[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderK[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup26[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write(",");
+                            if (SeriesOrderL[SelectedGroup] == 1)
+                            {
+                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup29[SelectedGroup][DcIdx][jj]);
+                            }
+                            MYF2.Write("\r\n");
+                        }
+                        DcIdx++;
+                    }
+                }
+                // The report must be closed before it is zipped or deleted. An exception from an
+                // earlier write leaves the stream open.
+                MYF2.Close();
+                if (iWho_Called == 1)
+                {
+                    // Only the first panel reads ComboBox10. Any text other than the direct-output
+                    // option zips the file.
+                    if (ComboBox10.Text != "直接出力")
+                    {
+                        // ファイルパスの生成
+                        string copathway = preFilename.Remove(preFilename.Length - 4)+".zip";
+
+                        // 圧縮レベルの設定
+                        System.IO.Compression.CompressionLevel clevel;
+                        // The labels map to the levels exactly as written here. Any text not
+                        // matched, including an unexpected one, falls through to SmallestSize.
+                        if (ComboBox10.Text == "小:高圧縮")
+                        {
+                            clevel = System.IO.Compression.CompressionLevel.Fastest;
+                        }
+                        else if (ComboBox10.Text == "中")
+                        {
+                            clevel = System.IO.Compression.CompressionLevel.Optimal;
+                        }
+                        else
+                        {
+                            clevel = System.IO.Compression.CompressionLevel.SmallestSize;
+                        }
+                        // 既にファイルがある場合どうするか
+                        if (File.Exists(copathway))
+                        {
+                            if (IsApplying==1)
+                            {
+                                File.Delete(copathway);
+                            }
+                            else
+                            {
+                                DialogResult dr3 = MessageBox.Show(System.IO.Path.GetFileName(copathway) + "は既にフォルダ内にあります。上書きしますか?", ResourceStrings.GetString(38457),MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+                                if(dr3== DialogResult.Yes)
+                                {
+                                    File.Delete(copathway);                                    
+                                }
+                                else if (dr3 == DialogResult.No)
+                                {
+                                    // Declining keeps the old archive and returns. The CSV just
+                                    // written stays beside it, unzipped.
+                                    return;
+                                }
+                                
+                            }
+                        }
+                        // ダイアログが沈静化したので続行
+                        string compressfilepath, compressfilename;
+                        compressfilepath = preFilename;
+                        compressfilename = System.IO.Path.GetFileName(compressfilepath);
+                        using (ZipArchive arch = System.IO.Compression.ZipFile.Open(copathway, System.IO.Compression.ZipArchiveMode.Create))
+                        {
+                            // The entry is stored under the bare file name, so the archive holds
+                            // no folders.
+                            System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(arch, compressfilepath, compressfilename, clevel);
+                        }
+
+                        // 生成したCycファイルを削除
+                        File.Delete(preFilename);
+                    }
+                }
+                else if (iWho_Called == 2)
+                {
+                    if (ComboBox11.Text != "直接出力")
+                    {
+                        // ファイルパスの生成
+                        string copathway = preFilename.Remove(preFilename.Length - 4) + ".zip";
+
+                        // 圧縮レベルの設定
+                        System.IO.Compression.CompressionLevel clevel;
+                        if (ComboBox11.Text == "小:高圧縮")
+                        {
+                            clevel = System.IO.Compression.CompressionLevel.Fastest;
+                        }
+                        else if (ComboBox11.Text == "中")
+                        {
+                            clevel = System.IO.Compression.CompressionLevel.Optimal;
+                        }
+                        else
+                        {
+                            clevel = System.IO.Compression.CompressionLevel.SmallestSize;
+                        }
+                        // 既にファイルがある場合どうするか
+                        if (File.Exists(copathway))
+                        {
+                            if (IsApplying == 1)
+                            {
+                                File.Delete(copathway);
+                            }
+                            else
+                            {
+                                string repeat1 = System.IO.Path.GetFileName(copathway);
+                                DialogResult dr3 = MessageBox.Show(repeat1 + "は既にフォルダ内にあります。上書きしますか?", ResourceStrings.GetString(38457), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                if (dr3 == DialogResult.Yes)
+                                {
+                                    File.Delete(copathway);
+                                }
+                                else if (dr3 == DialogResult.No)
+                                {
+                                    return;
+                                }
+
+                            }
+                        }
+                        // ダイアログが沈静化したので続行
+                        string compressfilepath, compressfilename;
+                        compressfilepath = preFilename;
+                        compressfilename = System.IO.Path.GetFileName(compressfilepath);
+                        using (ZipArchive arch = System.IO.Compression.ZipFile.Open(copathway, System.IO.Compression.ZipArchiveMode.Create))
+                        {
+                            System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(arch, compressfilepath, compressfilename, clevel);
+                        }
+
+                        // 生成したCycファイルを削除
+                        File.Delete(preFilename);
+                    }
+                }
+
+            }
+
+            return;
+        }
+    }
+}
