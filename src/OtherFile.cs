@@ -17,8 +17,11 @@ static class AppStartup {
     public static void InitializeApplication() {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        // SetHighDpiMode only takes effect if called before the first window is created.
+        // SetHighDpiMode only takes effect if called before the first window is created. It exists
+        // from .NET 5 on; .NET Framework 4.8 has no such call, so there it is left out.
+#if NET5_0_OR_GREATER
         Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
     }
 
 }

@@ -65,5 +65,161 @@ namespace ChaDiModi
                 }
             }
         }
+
+        /// <summary>
+        /// File 1's merge of two adjacent steps, the twin of OnSumClick.
+        /// </summary>
+        private void OnFirstBackClick(object sender, EventArgs e)
+        {
+            if (String.IsNullOrEmpty(TextBox17.Text))
+            {
+                MessageBox.Show(ResourceStrings.GetString(35807));
+                return;
+            }
+            else if (CycleTotal == 0)
+            {
+                MessageBox.Show(ResourceStrings.GetString(35824));
+                return;
+            }
+            else
+            {
+                SwitchFirstFile();
+                // After a join the two slots hold different series flags, and ApplyCycleMerge
+                // reads those of the slot it writes, so that slot takes the flags of its source.
+                foreach (int[] flags in new[] { SeriesOrderA, SeriesOrderB, SeriesOrderC, SeriesOrderD, SeriesOrderE, SeriesOrderF, SeriesOrderG, SeriesOrderH, SeriesOrderI, SeriesOrderJ, SeriesOrderK, SeriesOrderL })
+                {
+                    flags[SelectedGroup] = flags[ActiveRow];
+                }
+
+                ChargeCycles = int.Parse(TextBox17.Text);
+                DischargeCycles = int.Parse(TextBox16.Text);
+                ChartWidth = 0;
+                ChartHeight = 0;
+                ApplyCycleMerge(1);
+                if (ChartWidth == 1 || ChartHeight == 1)
+                {
+                    ApplyCycleMerge(1);
+                }
+                Button07.Enabled = true;
+            }
+
+            if (!String.IsNullOrEmpty(TextBox39.Text))
+            {
+                try
+                {
+                    var sum = int.Parse(TextBox17.Text) + int.Parse(TextBox39.Text);
+                    TextBox17.Text = sum.ToString();
+                }
+                catch (FormatException)
+                {
+                    TextBox39.Clear();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Toggles ActiveChannelIndex between 0 and 1 as AdvanceCycleState does, keeping
+        /// SelectedGroup equal to it and ActiveRow on the other value.
+        /// </summary>
+        private void SwitchFirstFile()
+        {
+            if (ActiveChannelIndex == 0)
+            {
+                ActiveChannelIndex = 1;
+                SelectedGroup = 1;
+                ActiveRow = 0;
+            }
+            else if (ActiveChannelIndex == 1)
+            {
+                ActiveChannelIndex = 0;
+                SelectedGroup = 0;
+                ActiveRow = 1;
+            }
+        }
+
+        /// <summary>
+        /// Undoes file 1's last change. A change writes into the other slot and keeps the state
+        /// before it in the first, so this switches back, shows that slot's series flags where a
+        /// join changed them and refreshes the file-1 table and chart.
+        /// </summary>
+        private void ImportFirstData(object sender, EventArgs e)
+        {
+            SwitchFirstFile();
+            CheckBox01.Checked = SeriesOrderA[ActiveChannelIndex] == 1;
+            CheckBox02.Checked = SeriesOrderB[ActiveChannelIndex] == 1;
+            CheckBox03.Checked = SeriesOrderC[ActiveChannelIndex] == 1;
+            CheckBox04.Checked = SeriesOrderG[ActiveChannelIndex] == 1;
+            CheckBox15.Checked = SeriesOrderG[ActiveChannelIndex] == 1;
+            CheckBox05.Checked = SeriesOrderH[ActiveChannelIndex] == 1;
+            CheckBox06.Checked = SeriesOrderI[ActiveChannelIndex] == 1;
+            CheckBox13.Checked = SeriesOrderJ[ActiveChannelIndex] == 1;
+            CheckBox16.Checked = SeriesOrderK[ActiveChannelIndex] == 1;
+            CheckBox14.Checked = SeriesOrderL[ActiveChannelIndex] == 1;
+            RefreshCycleTable(ActiveChannelIndex);
+            UpdateChart(ActiveChannelIndex);
+            Button07.Enabled = false;
+        }
+
+        /// <summary>
+        /// Undoes file 2's last merge, switching GroupBIndex back as OnSumClick switches it.
+        /// </summary>
+        private void ImportSecondData(object sender, EventArgs e)
+        {
+            if (GroupBIndex == 2)
+            {
+                GroupBIndex = 3;
+                SelectedGroup = 3;
+                ActiveRow = 2;
+            }
+            else if (GroupBIndex == 3)
+            {
+                GroupBIndex = 2;
+                SelectedGroup = 2;
+                ActiveRow = 3;
+            }
+            my(GroupBIndex);
+            PlotChart(GroupBIndex);
+            Button10.Enabled = false;
+        }
+
+        private void LoadFirstFromFile(object sender, EventArgs e)
+        {
+            SelectStep(ComboBox08, TextBox15, CycleTotal, ActiveChannelIndex, TextBox17);
+        }
+
+        private void LoadSecondFromFile(object sender, EventArgs e)
+        {
+            SelectStep(ComboBox09, TextBox36, GroupBCount, GroupBIndex, TextBox37);
+        }
+
+        /// <summary>
+        /// Finds the n-th step of the kind picked in kindBox (its entries follow the kind codes 0,
+        /// 1 and 2), counted from 1 as the table's Info column counts, with n from numberBox, and
+        /// puts the step's position into the merge row's first box.
+        /// </summary>
+        private void SelectStep(ComboBox kindBox, TextBox numberBox, int loaded, int slot, TextBox firstBox)
+        {
+            if (String.IsNullOrEmpty(numberBox.Text))
+            {
+                MessageBox.Show("단계 번호를 입력해 주십시오.");
+                return;
+            }
+            else if (loaded == 0)
+            {
+                MessageBox.Show("파일을 먼저 불러와 주십시오.");
+                return;
+            }
+
+            int number = int.Parse(numberBox.Text), count = 0;
+            for (int i = 0; i < CycleIndexSets[slot].Length; i++)
+            {
+                if (CycleIndexSets[slot][i] == kindBox.SelectedIndex && ++count == number)
+                {
+                    firstBox.Text = i.ToString();
+                    return;
+                }
+            }
+            MessageBox.Show("해당 단계가 없습니다.");
+        }
     }
 }

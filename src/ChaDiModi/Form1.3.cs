@@ -1160,15 +1160,37 @@ namespace ChaDiModi
                 }
             }
             // Refresh happens only after all arrays of SelectedGroup have been rebuilt. With mofi
-            // 1 the calls are mz and RefreshCycleTable. With mofi 2 they are na and my. Any other
-            // value leaves the display unrefreshed.
+            // 1 the calls are UpdateChart and RefreshCycleTable. With mofi 2 they are PlotChart and
+            // my. Any other value leaves the display unrefreshed.
             if (mofi == 1)
             {
-                mz(SelectedGroup); RefreshCycleTable(SelectedGroup);
+                UpdateChart(SelectedGroup); RefreshCycleTable(SelectedGroup);
             }
             else if (mofi == 2)
             {
-                na(SelectedGroup); my(SelectedGroup);
+                PlotChart(SelectedGroup); my(SelectedGroup);
+            }
+        }
+
+        /// <summary>
+        /// Switches the file in state.Value back on ApplyCycleMerge's early exits, which have
+        /// written nothing into the new slot: 1 for slots 0/1 and ActiveChannelIndex, 2 for slots
+        /// 2/3 and GroupBIndex. The index, SelectedGroup and ActiveRow go back to their values
+        /// before the merge's caller switched them.
+        /// </summary>
+        private static void AdvanceB(ref StateB state)
+        {
+            Form1 form = state.Owner;
+            int slot = form.ActiveRow;
+            form.ActiveRow = form.SelectedGroup;
+            form.SelectedGroup = slot;
+            if (state.Value == 1)
+            {
+                form.ActiveChannelIndex = slot;
+            }
+            else if (state.Value == 2)
+            {
+                form.GroupBIndex = slot;
             }
         }
 

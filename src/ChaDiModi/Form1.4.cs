@@ -1469,9 +1469,9 @@ public partial class Form1 : Form
         }
 
 
-        // Runs only after every merged array is filled, because the totals are derived from the
+        // Runs only after every merged array is filled, because the chart is drawn from the
         // merged slot.
-        RecalculateCycleTotals(SelectedGroup);
+        UpdateChart(SelectedGroup);
 
         RefreshCycleTable(SelectedGroup);
 

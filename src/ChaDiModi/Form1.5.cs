@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Immutable;
 using System.IO.Compression;
 using System.Windows.Forms;
 using ScottPlot;

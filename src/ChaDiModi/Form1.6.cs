@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ScottPlot;
-using ScottPlot.WinForms;
 using System.IO;
 using System.Text;
 using Microsoft.VisualBasic;
@@ -815,7 +814,7 @@ namespace ChaDiModi
                         // choice gives the inverse.
                         if (ii < Max_charge_cycle_N[SelectedGroup] + 1 && (ii < Max_discharge_cycle_N[SelectedGroup] + 1))
                         {
-                            if (ComboBox05.Text == "1/1")
+                            if ((iWho_Called == 2 ? ComboBox06 : ComboBox05).Text == "1/1")
                             {
                                 MYF2.Write(ResourceStrings.GetString(37134), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][ii] * 100d);
                                 MYF2.Write(",");
@@ -1108,7 +1107,8 @@ namespace ChaDiModi
                         // 圧縮レベルの設定
                         System.IO.Compression.CompressionLevel clevel;
                         // The labels map to the levels exactly as written here. Any text not
-                        // matched, including an unexpected one, falls through to SmallestSize.
+                        // matched, including an unexpected one, falls through to Optimal, the
+                        // smallest size .NET Framework 4.8 offers.
                         if (ComboBox10.Text == "小:高圧縮")
                         {
                             clevel = System.IO.Compression.CompressionLevel.Fastest;
@@ -1119,7 +1119,7 @@ namespace ChaDiModi
                         }
                         else
                         {
-                            clevel = System.IO.Compression.CompressionLevel.SmallestSize;
+                            clevel = System.IO.Compression.CompressionLevel.Optimal;
                         }
                         // 既にファイルがある場合どうするか
                         if (File.Exists(copathway))
@@ -1178,7 +1178,7 @@ namespace ChaDiModi
                         }
                         else
                         {
-                            clevel = System.IO.Compression.CompressionLevel.SmallestSize;
+                            clevel = System.IO.Compression.CompressionLevel.Optimal;
                         }
                         // 既にファイルがある場合どうするか
                         if (File.Exists(copathway))

@@ -116,9 +116,9 @@ namespace ChaDiModi
             {
                 if (SeriesOrderA[GroupBIndex] != 0)
                 {
-                    // The chart is cleared before it is replotted, so the new mode's series
-                    // replace the old ones rather than stacking on them.
-                    ClearChart(GroupBIndex);
+                    // The table is rebuilt before the chart is replotted; PlotChart clears the
+                    // chart first, so the new mode's series replace the old ones.
+                    my(GroupBIndex);
                     PlotChart(GroupBIndex);
                 }
             }
@@ -135,7 +135,7 @@ namespace ChaDiModi
                     return;
                 }
 
-                ClearChart(GroupBIndex);
+                my(GroupBIndex);
                 PlotChart(GroupBIndex);
             }
         }

@@ -49,6 +49,7 @@ public partial class Form1 : Form
 		SeriesOrderA[SelectedGroup] = 0;
 		SeriesOrderB[SelectedGroup] = 0;
 		SeriesOrderC[SelectedGroup] = 0;
+		SeriesOrderD[SelectedGroup] = 0;
 		SeriesOrderG[SelectedGroup] = 0;
 		SeriesOrderE[SelectedGroup] = 0;
 		SeriesOrderF[SelectedGroup] = 0;
@@ -1481,13 +1482,13 @@ public partial class Form1 : Form
 		if (input.Index == 1)
 		{
 			RefreshCycleTable(0);
-			mz(0);
+			UpdateChart(0);
 			CycleTotal = 1;
 		}
 		else if (input.Index == 2)
 		{
 			my(2);
-			na(2);
+			PlotChart(2);
 			GroupBCount = 1;
 		}
 	}

@@ -599,65 +599,136 @@ namespace ChaDiModi
         }
 
         /// <summary>
-        /// Rebuilds the cycle grid for one channel. Rows follow the kind codes of the selected
-        /// group: 0 is charge, 1 is discharge, 2 is WZR. The channel argument picks which value
-        /// arrays are read. The group and the channel must describe the same cycles, or the
-        /// counters below can run past the value arrays.
+        /// Rebuilds the file-1 table (CycleGrid) for one channel.
         /// </summary>
         private void RefreshCycleTable(int channel)
         {
-            CycleGrid.Columns.Clear();
-            CycleGrid.Rows.Clear();
+            FillCycleTable(CycleGrid, channel, CycleUnitDivisor());
+        }
+
+        /// <summary>
+        /// Rebuilds the file-2 table (SummaryGrid) for one slot, as RefreshCycleTable does for
+        /// file 1.
+        /// </summary>
+        private void my(int slot)
+        {
+            FillCycleTable(SummaryGrid, slot, SummaryUnitDivisor());
+        }
+
+        /// <summary>
+        /// Fills a panel's table. Rows follow the kind codes of the channel's slot: 0 is charge, 1
+        /// is discharge, 2 is WZR. The channel argument also picks which value arrays are read,
+        /// and every value is divided by data.
+        /// </summary>
+        private void FillCycleTable(DataGridView grid, int channel, double data)
+        {
+            grid.Columns.Clear();
+            grid.Rows.Clear();
             // Columns were just cleared, so there are zero columns here. Setting RowCount above
             // zero then makes DataGridView add one text column automatically, and the Columns[0]
             // lines below rely on it. Adding "Info" before this line would shift which column
             // index 0 refers to. With an empty index set, RowCount is 0, no column is created, and
             // Columns[0] has nothing to refer to.
-            CycleGrid.RowCount = CycleIndexSets[SelectedGroup].Length;
+            grid.RowCount = CycleIndexSets[channel].Length;
 
             // 사이클 파일 열
-            CycleGrid.Columns[0].HeaderText = "사이클 수";
-            for (int i = 0; i < CycleIndexSets[SelectedGroup].Length; i++)
+            grid.Columns[0].HeaderText = "사이클 수";
+            for (int i = 0; i < CycleIndexSets[channel].Length; i++)
             {
-                CycleGrid.Rows[i].Cells[0].Value = i;
+                grid.Rows[i].Cells[0].Value = i;
             }
-            CycleGrid.Columns[0].Width = 50;
-            CycleGrid.Columns.Add("Info", "Info");
-            CycleGrid.Columns["Info"].Width = 55;
+            grid.Columns[0].Width = 50;
+            grid.Columns.Add("Info", "Info");
+            grid.Columns["Info"].Width = 55;
             // Each kind has its own counter starting at 1, so labels read 충전-1, 방전-1, 충전-2, and so
             // on. A kind code other than 0 to 2 leaves the Info cell empty and advances no
             // counter.
             int row = 0, chargeNo = 1, dischargeNo = 1, wzrNo = 1;
-            for (; row < CycleIndexSets[SelectedGroup].Length; row++)
+            for (; row < CycleIndexSets[channel].Length; row++)
             {
-                if (CycleIndexSets[SelectedGroup][row] == 0)
+                if (CycleIndexSets[channel][row] == 0)
                 {
-                    CycleGrid.Rows[row].Cells["Info"].Value = "충전-" + chargeNo.ToString();
+                    grid.Rows[row].Cells["Info"].Value = "충전-" + chargeNo.ToString();
                     chargeNo++;
                 }
-                else if (CycleIndexSets[SelectedGroup][row] == 1)
+                else if (CycleIndexSets[channel][row] == 1)
                 {
-                    CycleGrid.Rows[row].Cells["Info"].Value = "방전-" + dischargeNo.ToString();
+                    grid.Rows[row].Cells["Info"].Value = "방전-" + dischargeNo.ToString();
                     dischargeNo++;
                 }
-                else if (CycleIndexSets[SelectedGroup][row] == 2)
+                else if (CycleIndexSets[channel][row] == 2)
                 {
-                    CycleGrid.Rows[row].Cells["Info"].Value = "WZR-" + wzrNo.ToString();
+                    grid.Rows[row].Cells["Info"].Value = "WZR-" + wzrNo.ToString();
                     wzrNo++;
                 }
             }
 
-            // The header is the unit text from the combo box. The branches below match that same
-            // text exactly, so a unit string missing from them keeps divisor 1.
-            CycleGrid.Columns.Add("Electricity_Unit", ComboBox07.Text);
-            CycleGrid.Columns["Electricity_Unit"].Width = 140;
-            CycleGrid.Columns["Electricity_Unit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            CycleGrid.Columns["Electricity_Unit"].DefaultCellStyle.Format = "N5";
+            // The header is the unit text from the combo box. The branches of the divisor methods
+            // match that same text exactly, so a unit string missing from them keeps divisor 1.
+            grid.Columns.Add("Electricity_Unit", ComboBox07.Text);
+            grid.Columns["Electricity_Unit"].Width = 140;
+            grid.Columns["Electricity_Unit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            grid.Columns["Electricity_Unit"].DefaultCellStyle.Format = "N5";
             // The column is typed double so that the "N5" format applies to the values written
             // into it.
-            CycleGrid.Columns["Electricity_Unit"].ValueType = Type.GetType("System.Double");
+            grid.Columns["Electricity_Unit"].ValueType = Type.GetType("System.Double");
 
             int cycle_charge_count = 0, cycle_discharge_count = 0, cycle_wzr_count = 0;
+            if (ShowsCapacity())
+            {
+                for (int i = 0; i < CycleIndexSets[channel].Length; i++)
+                {
+                    if (CycleIndexSets[channel][i] == 0)
+                    {
+                        // The charge and discharge counters advance separately. The n-th charge
+                        // row reads element n of the channel's charge array, so each array must
+                        // hold at least as many entries as there are rows of its kind.
+                        grid.Rows[i].Cells["Electricity_Unit"].Value = (Cycle_charge_mAh[channel][cycle_charge_count]) / data;
+                        cycle_charge_count++;
+                    }
+                    else if (CycleIndexSets[channel][i] == 1)
+                    {
+                        grid.Rows[i].Cells["Electricity_Unit"].Value = Cycle_discharge_mAh[channel][cycle_discharge_count] / data;
+                        cycle_discharge_count++;
+                    }
+                    else if (CycleIndexSets[channel][i] == 2)
+                    {
+                        // WZR rows always show 0 and read no value array. Their counter only
+                        // tracks how many there are.
+                        grid.Rows[i].Cells["Electricity_Unit"].Value = 0;
+                        cycle_wzr_count++;
+                    }
+                }
+            }
+            else
+            {
+                for (int i = 0; i < CycleIndexSets[channel].Length; i++)
+                {
+                    if (CycleIndexSets[channel][i] == 0)
+                    {
+                        grid.Rows[i].Cells["Electricity_Unit"].Value = (Cycle_charge_Wh[channel][cycle_charge_count]) / data;
+                        cycle_charge_count++;
+                    }
+                    else if (CycleIndexSets[channel][i] == 1)
+                    {
+                        grid.Rows[i].Cells["Electricity_Unit"].Value = Cycle_discharge_Wh[channel][cycle_discharge_count] / data;
+                        cycle_discharge_count++;
+                    }
+                    else if (CycleIndexSets[channel][i] == 2)
+                    {
+                        grid.Rows[i].Cells["Electricity_Unit"].Value = 0;
+                        cycle_wzr_count++;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The divisor of the file-1 table and chart, from the ComboBox07 unit and the file-1
+        /// boxes and radio buttons.
+        /// </summary>
+        private double CycleUnitDivisor()
+        {
             // This is the divisor for every value in the column. It stays 1 when the matching box
             // is empty, and parse failures reset it to 1. For example, Capacity [mAh] with 2000
             // entered and RadioButton03 checked gives 2000 / 1000 = 2, so a stored 1800 shows as
@@ -819,55 +890,234 @@ namespace ChaDiModi
                 }
             }
 
-            // The listed units read the charge and discharge mAh arrays. Every other unit,
-            // including Ah, Ah/g, kWh/kg, kW/kg and mOhm, reads the Wh arrays in the else branch.
-            if (ComboBox07.Text == "Capacity [mAh]" || ComboBox07.Text == "Capacity_density [mAh/g]" || ComboBox07.Text == "Energy_Density [Wh/kg]" || ComboBox07.Text == "Power_Density [W/kg]" || ComboBox07.Text == "Resistance [Ohm]" || ComboBox07.Text == "Electricity_Unit")
+            return data;
+        }
+
+        /// <summary>
+        /// The file-2 twin of CycleUnitDivisor, for the file-2 table and chart: the same unit
+        /// branches, read from the file-2 boxes and radio buttons.
+        /// </summary>
+        private double SummaryUnitDivisor()
+        {
+            double data = 1;
+
+            if (ComboBox07.Text == "Capacity [mAh]")
             {
-                for (int i = 0; i < CycleIndexSets[SelectedGroup].Length; i++)
+                try
                 {
-                    if (CycleIndexSets[SelectedGroup][i] == 0)
+                    if (!String.IsNullOrEmpty(DischargeRateBox.Text)) { data = double.Parse(DischargeRateBox.Text); }
+
+                    if (RadioButton25.Checked) { data = data / 1000; }
+                    else if (RadioButton24.Checked) { data = data * 1000; }
+                }
+                catch (FormatException) { DischargeRateBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Capacity [Ah]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(DischargeRateBox.Text)) { data = double.Parse(DischargeRateBox.Text); }
+
+                    if (RadioButton25.Checked) { data = data / 1000 / 1000; }
+                    else if (RadioButton26.Checked) { data = data / 1000; }
+                }
+                catch (FormatException) { DischargeRateBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Capacity_density [mAh/g]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(ChargeRateBox.Text)) { data = double.Parse(ChargeRateBox.Text); }
+
+                    if (RadioButton22.Checked) { data = data / 1000; }
+                    else if (RadioButton21.Checked) { data = data * 1000; }
+                }
+                catch (FormatException) { ChargeRateBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Capacity_density [Ah/g]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(ChargeRateBox.Text)) { data = double.Parse(ChargeRateBox.Text); }
+
+                    if (RadioButton22.Checked) { data = data / 1000 / 1000; }
+                    else if (RadioButton23.Checked) { data = data / 1000; }
+                }
+                catch (FormatException) { ChargeRateBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Energy_Density [Wh/kg]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(CutoffCurrentBox.Text)) { data = double.Parse(CutoffCurrentBox.Text); }
+
+                    if (RadioButton19.Checked) { data = data / 1000; }
+                    else if (RadioButton18.Checked) { data = data * 1000; }
+                }
+                catch (FormatException) { CutoffCurrentBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Energy_Density [kWh/kg]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(CutoffCurrentBox.Text)) { data = double.Parse(CutoffCurrentBox.Text); }
+
+                    if (RadioButton19.Checked) { data = data / 1000 / 1000; }
+                    else if (RadioButton20.Checked) { data = data / 1000; }
+                }
+                catch (FormatException) { CutoffCurrentBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Power_Density [W/kg]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(EndVoltageBox.Text)) { data = double.Parse(EndVoltageBox.Text); }
+
+                    if (RadioButton16.Checked) { data = data * 1000; }
+                }
+                catch (FormatException) { EndVoltageBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Power_Density [kW/kg]")
+            {
+                try
+                {
+                    if (!String.IsNullOrEmpty(EndVoltageBox.Text)) { data = double.Parse(EndVoltageBox.Text); }
+
+                    if (RadioButton17.Checked) { data = data / 1000; }
+                }
+                catch (FormatException) { EndVoltageBox.Clear(); data = 1; }
+            }
+            else if (ComboBox07.Text == "Resistance [Ohm]" || ComboBox07.Text == "Resistance [mOhm]")
+            {
+                if (GroupBModeThreeRadio.Checked)
+                {
+                    try
                     {
-                        // The charge and discharge counters advance separately. The n-th charge
-                        // row reads element n of the channel's charge array, so each array must
-                        // hold at least as many entries as there are rows of its kind.
-                        CycleGrid.Rows[i].Cells["Electricity_Unit"].Value = (Cycle_charge_mAh[channel][cycle_charge_count]) / data;
-                        cycle_charge_count++;
+                        if (!String.IsNullOrEmpty(GroupBAreaBox.Text)) { data = double.Parse(GroupBAreaBox.Text); }
                     }
-                    else if (CycleIndexSets[SelectedGroup][i] == 1)
+                    catch (FormatException)
                     {
-                        CycleGrid.Rows[i].Cells["Electricity_Unit"].Value = Cycle_discharge_mAh[channel][cycle_discharge_count] / data;
-                        cycle_discharge_count++;
+                        data = 1;
                     }
-                    else if (CycleIndexSets[SelectedGroup][i] == 2)
+                }
+                else if (GroupBModeFourRadio.Checked)
+                {
+                    try
                     {
-                        // WZR rows always show 0 and read no value array. Their counter only
-                        // tracks how many there are.
-                        CycleGrid.Rows[i].Cells["Electricity_Unit"].Value = 0;
-                        cycle_wzr_count++;
+                        if (!String.IsNullOrEmpty(GroupBResultBox.Text)) { data = double.Parse(GroupBResultBox.Text); }
+                    }
+                    catch (FormatException)
+                    {
+                        data = 1;
+                    }
+                }
+                else if (GroupBModeOneRadio.Checked)
+                {
+                    try
+                    {
+                        if (!String.IsNullOrEmpty(GroupBSecondaryBox.Text)) { data = double.Parse(GroupBSecondaryBox.Text); }
+                    }
+                    catch (FormatException)
+                    {
+                        data = 1;
+                    }
+                }
+                else if (GroupBModeTwoRadio.Checked)
+                {
+                    try
+                    {
+                        if (!String.IsNullOrEmpty(GroupBSecondaryBox.Text)) { data = double.Parse(GroupBSecondaryBox.Text) * 100 * 100; }
+                    }
+                    catch (FormatException)
+                    {
+                        data = 1;
                     }
                 }
             }
-            else
+
+            return data;
+        }
+        /// <summary>
+        /// The file-1 chart: clears CyclePlot and draws the charge and discharge steps of channel.
+        /// </summary>
+        private void UpdateChart(int channel)
+        {
+            DrawCyclePlot(CyclePlot, channel, CycleUnitDivisor());
+        }
+
+        /// <summary>
+        /// The file-2 chart: clears SummaryPlot and draws the charge and discharge steps of slot.
+        /// </summary>
+        private void PlotChart(int slot)
+        {
+            DrawCyclePlot(SummaryPlot, slot, SummaryUnitDivisor());
+        }
+
+        /// <summary>
+        /// Draws what a panel's table shows: its charge steps and its discharge steps as two
+        /// series against their step number, each value divided by data. It reads the value
+        /// arrays, not the table, because ApplyCycleMerge calls it before the table is rebuilt.
+        /// </summary>
+        private void DrawCyclePlot(ScottPlot.FormsPlot plot, int channel, double data)
+        {
+            double[] chargeValues = ShowsCapacity() ? Cycle_charge_mAh[channel] : Cycle_charge_Wh[channel];
+            double[] dischargeValues = ShowsCapacity() ? Cycle_discharge_mAh[channel] : Cycle_discharge_Wh[channel];
+            List<double> chargeSteps = new List<double>(), chargeData = new List<double>();
+            List<double> dischargeSteps = new List<double>(), dischargeData = new List<double>();
+            for (int i = 0; i < CycleIndexSets[channel].Length; i++)
             {
-                for (int i = 0; i < CycleIndexSets[SelectedGroup].Length; i++)
+                if (CycleIndexSets[channel][i] == 0)
                 {
-                    if (CycleIndexSets[SelectedGroup][i] == 0)
-                    {
-                        CycleGrid.Rows[i].Cells["Electricity_Unit"].Value = (Cycle_charge_Wh[channel][cycle_charge_count]) / data;
-                        cycle_charge_count++;
-                    }
-                    else if (CycleIndexSets[SelectedGroup][i] == 1)
-                    {
-                        CycleGrid.Rows[i].Cells["Electricity_Unit"].Value = Cycle_discharge_Wh[channel][cycle_discharge_count] / data;
-                        cycle_discharge_count++;
-                    }
-                    else if (CycleIndexSets[SelectedGroup][i] == 2)
-                    {
-                        CycleGrid.Rows[i].Cells["Electricity_Unit"].Value = 0;
-                        cycle_wzr_count++;
-                    }
+                    chargeData.Add(chargeValues[chargeSteps.Count] / data);
+                    chargeSteps.Add(i);
+                }
+                else if (CycleIndexSets[channel][i] == 1)
+                {
+                    dischargeData.Add(dischargeValues[dischargeSteps.Count] / data);
+                    dischargeSteps.Add(i);
                 }
             }
+            plot.Plot.Clear();
+            plot.Plot.Add.Scatter(chargeSteps, chargeData);
+            plot.Plot.Add.Scatter(dischargeSteps, dischargeData);
+            plot.Plot.YLabel(ComboBox07.Text);
+            plot.Refresh();
+        }
+
+        /// <summary>
+        /// Runs first when file 1 is loaded: clears its table and chart, counts no file 1 until
+        /// LoadChannelData ends, and disables its undo button.
+        /// </summary>
+        private void nd()
+        {
+            CycleGrid.Columns.Clear();
+            CycleGrid.Rows.Clear();
+            CyclePlot.Plot.Clear();
+            CyclePlot.Refresh();
+            CycleTotal = 0;
+            Button07.Enabled = false;
+        }
+
+        /// <summary>
+        /// The same for file 2.
+        /// </summary>
+        private void ne()
+        {
+            SummaryGrid.Columns.Clear();
+            SummaryGrid.Rows.Clear();
+            SummaryPlot.Plot.Clear();
+            SummaryPlot.Refresh();
+            GroupBCount = 0;
+            Button10.Enabled = false;
+        }
+
+        /// <summary>
+        /// The listed units read the charge and discharge mAh arrays. Every other unit,
+        /// including Ah, Ah/g, kWh/kg, kW/kg and mOhm, reads the Wh arrays.
+        /// </summary>
+        private bool ShowsCapacity()
+        {
+            return ComboBox07.Text == "Capacity [mAh]" || ComboBox07.Text == "Capacity_density [mAh/g]" || ComboBox07.Text == "Energy_Density [Wh/kg]" || ComboBox07.Text == "Power_Density [W/kg]" || ComboBox07.Text == "Resistance [Ohm]" || ComboBox07.Text == "Electricity_Unit";
         }
     }
 }
