@@ -7,7 +7,9 @@ namespace ChaDiModi
     {
         private void OnSumClick(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(TextBox37.Text))
+            // A box that does not hold a whole number gets the same message as an empty one,
+            // before the group state is toggled.
+            if (!int.TryParse(TextBox37.Text, out _) || !int.TryParse(TextBox38.Text, out _))
             {
                 MessageBox.Show(ResourceStrings.GetString(35807));
                 return;
@@ -54,8 +56,8 @@ namespace ChaDiModi
             {
                 try
                 {
-                    // A non-numeric TextBox37 or TextBox40 clears TextBox40; an overflowing sum
-                    // throws OverflowException, which is not caught.
+                    // A non-numeric TextBox40 clears it; an overflowing sum throws
+                    // OverflowException, which is not caught.
                     var sum = int.Parse(TextBox37.Text) + int.Parse(TextBox40.Text);
                     TextBox37.Text = sum.ToString();
                 }
@@ -71,7 +73,7 @@ namespace ChaDiModi
         /// </summary>
         private void OnFirstBackClick(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(TextBox17.Text))
+            if (!int.TryParse(TextBox17.Text, out _) || !int.TryParse(TextBox16.Text, out _))
             {
                 MessageBox.Show(ResourceStrings.GetString(35807));
                 return;

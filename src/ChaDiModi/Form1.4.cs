@@ -1245,9 +1245,18 @@ public partial class Form1 : Form
                 {
                     //----休止サイクルの添え字を上昇させつつ格納した----//
 
+                    if (SeriesOrderA[SelectedGroup] == 1)
+                    {
+                        Array.Copy(CurveGroup12[ActiveRow][copyFirstRest], CurveGroup12[SelectedGroup][copyRest], CurveGroup12[ActiveRow][copyFirstRest].Length);
+                    }
+
+                    if (SeriesOrderB[SelectedGroup] == 1)
+                    {
+                        Array.Copy(CurveGroup15[ActiveRow][copyFirstRest], CurveGroup15[SelectedGroup][copyRest], CurveGroup15[ActiveRow][copyFirstRest].Length);
+                    }
+
                     if (SeriesOrderC[SelectedGroup] == 1)
                     {
-                        // Rest cycles have no A or B series copied.
                         Array.Copy(CurveGroup09[ActiveRow][copyFirstRest], CurveGroup09[SelectedGroup][copyRest], CurveGroup09[ActiveRow][copyFirstRest].Length);
                     }
 
@@ -1419,6 +1428,16 @@ public partial class Form1 : Form
                 else if (CycleIndexSets[SelectedGroup][copyCycle] == 2)
                 {
                     //----休止サイクルの添え字を上昇させつつ格納した----//
+
+                    if (SeriesOrderA[SelectedGroup] == 1)
+                    {
+                        Array.Copy(CurveGroup12[GroupBIndex][copySecondRest], CurveGroup12[SelectedGroup][copyRest], CurveGroup12[GroupBIndex][copySecondRest].Length);
+                    }
+
+                    if (SeriesOrderB[SelectedGroup] == 1)
+                    {
+                        Array.Copy(CurveGroup15[GroupBIndex][copySecondRest], CurveGroup15[SelectedGroup][copyRest], CurveGroup15[GroupBIndex][copySecondRest].Length);
+                    }
 
                     if (SeriesOrderC[SelectedGroup] == 1)
                     {

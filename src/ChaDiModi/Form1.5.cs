@@ -602,8 +602,9 @@ namespace ChaDiModi
 
 
       // 输入的值不能超过每个电池最大的循环N次数
+      // Text that is no whole number (pasted, or too many digits) gets the same message.
       if (!string.IsNullOrEmpty(GroupACycleBox.Text) &&
-          (int.Parse(GroupACycleBox.Text) > Max_charge_cycle_N[ActiveChannelIndex] + 1))
+          (!int.TryParse(GroupACycleBox.Text, out int cycles) || cycles > Max_charge_cycle_N[ActiveChannelIndex] + 1))
       {
         MessageBox.Show(@"您输入的模拟循环次数超过了该电池的寿命最大循环数 N ！");
         return -1;
@@ -733,8 +734,9 @@ namespace ChaDiModi
 
 
       // 输入的值不能超过每个电池最大的循环N次数
+      // Text that is no whole number (pasted, or too many digits) gets the same message.
       if (!string.IsNullOrEmpty(GroupBCycleBox.Text) &&
-          (int.Parse(GroupBCycleBox.Text) > Max_charge_cycle_N[GroupBIndex] + 1))
+          (!int.TryParse(GroupBCycleBox.Text, out int cycles) || cycles > Max_charge_cycle_N[GroupBIndex] + 1))
       {
         MessageBox.Show(@"您输入的模拟循环次数超过了该电池的寿命最大循环数 N ！");
         return -1;

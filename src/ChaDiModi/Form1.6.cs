@@ -1111,7 +1111,7 @@ namespace ChaDiModi
                         // smallest size .NET Framework 4.8 offers.
                         if (ComboBox10.Text == "小:高圧縮")
                         {
-                            clevel = System.IO.Compression.CompressionLevel.Fastest;
+                            clevel = System.IO.Compression.CompressionLevel.Optimal;
                         }
                         else if (ComboBox10.Text == "中")
                         {
@@ -1170,7 +1170,7 @@ namespace ChaDiModi
                         System.IO.Compression.CompressionLevel clevel;
                         if (ComboBox11.Text == "小:高圧縮")
                         {
-                            clevel = System.IO.Compression.CompressionLevel.Fastest;
+                            clevel = System.IO.Compression.CompressionLevel.Optimal;
                         }
                         else if (ComboBox11.Text == "中")
                         {

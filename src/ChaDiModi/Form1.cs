@@ -544,6 +544,7 @@ namespace ChaDiModi
                     catch (Exception)
                     {
                         MessageBox.Show("파일이 손상되었습니다. 다른 파일을 선택해주세요.");
+                        input.Reader?.Close();
                         return;
                     }
                     // This call sits outside the try above, so an exception it raises is not
@@ -624,11 +625,16 @@ namespace ChaDiModi
         {
             grid.Columns.Clear();
             grid.Rows.Clear();
+            // With an empty index set the table stays cleared: RowCount cannot be set to 0 while
+            // the grid lets users add rows, and no column would be created for Columns[0].
+            if (CycleIndexSets[channel].Length == 0)
+            {
+                return;
+            }
             // Columns were just cleared, so there are zero columns here. Setting RowCount above
             // zero then makes DataGridView add one text column automatically, and the Columns[0]
             // lines below rely on it. Adding "Info" before this line would shift which column
-            // index 0 refers to. With an empty index set, RowCount is 0, no column is created, and
-            // Columns[0] has nothing to refer to.
+            // index 0 refers to.
             grid.RowCount = CycleIndexSets[channel].Length;
 
             // 사이클 파일 열
