@@ -118,7 +118,7 @@ namespace ChaDiModi
                 {
                     // The table is rebuilt before the chart is replotted; PlotChart clears the
                     // chart first, so the new mode's series replace the old ones.
-                    my(GroupBIndex);
+                    RefreshSummaryTable(GroupBIndex);
                     PlotChart(GroupBIndex);
                 }
             }
@@ -135,7 +135,7 @@ namespace ChaDiModi
                     return;
                 }
 
-                my(GroupBIndex);
+                RefreshSummaryTable(GroupBIndex);
                 PlotChart(GroupBIndex);
             }
         }

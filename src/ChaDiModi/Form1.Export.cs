@@ -17,11 +17,11 @@ namespace ChaDiModi
         /// other value SelectedGroup keeps its earlier value and every panel-specific header field
         /// is skipped.
         /// </summary>
-        private void ExportCycleReport(int iWho_Called)
+        private void ExportCycleReport(int fileIndex)
         {
             DialogResult dr;
             string preFilename = "";
-            if (iWho_Called == 1)
+            if (fileIndex == 1)
             {
                 // Drops the last three characters, assumed to be a three-letter extension, and
                 // keeps the dot, so "run01.csv" becomes "run01.cyc.csv". A shorter path makes
@@ -51,13 +51,13 @@ namespace ChaDiModi
             }
             if (dr == DialogResult.OK)
             {
-                if (iWho_Called == 1)
+                if (fileIndex == 1)
                 {
                     // SelectedGroup indexes every per-series array below, so it must be set before
                     // the first header line.
                     SelectedGroup = ActiveChannelIndex;
                 }
-                else if (iWho_Called == 2)
+                else if (fileIndex == 2)
                 {
                     SelectedGroup = GroupBIndex;
                 }
@@ -99,7 +99,7 @@ namespace ChaDiModi
                 
                 MYF2.WriteLine("");
                 MYF2.Write("Sample Name,");
-                if (iWho_Called == 1)
+                if (fileIndex == 1)
                 {
                     // An empty sample name is filled from SaveDialog.FileName and written back
                     // into the text box, so the box stays filled after export.
@@ -109,7 +109,7 @@ namespace ChaDiModi
                     }
                     MYF2.WriteLine(TextBox10.Text);
                 }
-                else if(iWho_Called == 2)
+                else if(fileIndex == 2)
                 {
                     if (string.IsNullOrEmpty(TextBox24.Text))
                     {
@@ -176,7 +176,7 @@ namespace ChaDiModi
                 MYF2.Write(",Eff Froz,");
                 // Eff Froz is true only for a sweep series with that panel's checkbox ticked. The
                 // same condition decides whether relative values are written in the curve section.
-                if (iWho_Called == 1)
+                if (fileIndex == 1)
                 {
                     if (iANSW == 1 && CheckBox23.Checked==true)
                     {
@@ -186,7 +186,7 @@ namespace ChaDiModi
                     {
                         MYF2.Write("false");
                     }
-                } else if (iWho_Called == 2)
+                } else if (fileIndex == 2)
                 {
                     if (iANSW == 1 && CheckBox25.Checked == true)
                     {
@@ -241,7 +241,7 @@ namespace ChaDiModi
                 }
                 // The AUX values end the line. An empty box writes "." so the field is never
                 // blank.
-                if (iWho_Called == 1)
+                if (fileIndex == 1)
                 {
                     MYF2.Write(",ChargeAUX,");
                     if (string.IsNullOrEmpty(GroupACycleBox.Text))
@@ -262,7 +262,7 @@ namespace ChaDiModi
                         MYF2.WriteLine(TextBox43.Text);
                     }
                 }
-                else if (iWho_Called == 2)
+                else if (fileIndex == 2)
                 {
                     MYF2.Write(",ChargeAUX,");
                     if (string.IsNullOrEmpty(GroupBCycleBox.Text))
@@ -288,7 +288,7 @@ namespace ChaDiModi
                 if (SeriesOrderH[SelectedGroup] == 1)
                 {
                     MYF2.Write("Group,");
-                    if (iWho_Called == 1)
+                    if (fileIndex == 1)
                     {
                         MYF2.Write(TextBox14.Text + ResourceStrings.GetString(37514));
                     }
@@ -311,7 +311,7 @@ namespace ChaDiModi
                 if (SeriesOrderI[SelectedGroup] == 1)
                 {
                     MYF2.Write(",Spare Path,");
-                    if (iWho_Called == 1)
+                    if (fileIndex == 1)
                     {
                         MYF2.Write(TextBox18.Text + "," + TextBox19.Text + ResourceStrings.GetString(37557));
                     }
@@ -337,7 +337,7 @@ namespace ChaDiModi
                 
                 // The settings block has the same line order for both panels but reads from
                 // different controls. Keep both branches in step when adding a field.
-                if (iWho_Called == 1)
+                if (fileIndex == 1)
                 {
                     // 固定設定電圧
                     MYF2.Write("Set Voltage,");
@@ -489,7 +489,7 @@ namespace ChaDiModi
                     }
                     MYF2.WriteLine(ResourceStrings.GetString(37663) + Label17.Text);
                 }
-                else if (iWho_Called == 2)
+                else if (fileIndex == 2)
                 {
                     // 固定設定電圧
                     MYF2.Write("Set Voltage,");
@@ -717,7 +717,7 @@ namespace ChaDiModi
                     int refBunbo2;
                     int refBunbo3;
                     int refBunbo4;
-                    if (iWho_Called == 1)
+                    if (fileIndex == 1)
                     {
                         if (CheckBox24.Checked == true)
                         {
@@ -814,7 +814,7 @@ namespace ChaDiModi
                         // choice gives the inverse.
                         if (ii < Max_charge_cycle_N[SelectedGroup] + 1 && (ii < Max_discharge_cycle_N[SelectedGroup] + 1))
                         {
-                            if ((iWho_Called == 2 ? ComboBox06 : ComboBox05).Text == "1/1")
+                            if ((fileIndex == 2 ? ComboBox06 : ComboBox05).Text == "1/1")
                             {
                                 MYF2.Write(ResourceStrings.GetString(37134), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][ii] * 100d);
                                 MYF2.Write(",");
@@ -899,7 +899,7 @@ namespace ChaDiModi
                             MYF2.Write(",");
                             // The relative column subtracts the phase's first point, so every
                             // phase starts at 0.
-                            if ((iWho_Called == 1 && iANSW == 1 && CheckBox23.Checked == true) || (iWho_Called == 2 && iANSW == 1 && CheckBox25.Checked == true))
+                            if ((fileIndex == 1 && iANSW == 1 && CheckBox23.Checked == true) || (fileIndex == 2 && iANSW == 1 && CheckBox25.Checked == true))
                             {
                                 MYF2.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj] - CurveGroup06[SelectedGroup][SweepIdx][0]);
                             }
@@ -968,11 +968,11 @@ namespace ChaDiModi
                             MYF2.Write(",");
                             // The two checks are exclusive by panel. At most one relative value is
                             // written per row.
-                            if (iWho_Called == 1 && iANSW == 1 && CheckBox23.Checked == true)
+                            if (fileIndex == 1 && iANSW == 1 && CheckBox23.Checked == true)
                             {
                                 MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
                             }
-                            if (iWho_Called == 2 && iANSW == 1 && CheckBox25.Checked == true)
+                            if (fileIndex == 2 && iANSW == 1 && CheckBox25.Checked == true)
                             {
                                 MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
                             }
@@ -1037,11 +1037,11 @@ namespace ChaDiModi
                                 MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj]);
                             }
                             MYF2.Write(",");
-                            if (iWho_Called == 1 && iANSW == 1 && CheckBox23.Checked == true)
+                            if (fileIndex == 1 && iANSW == 1 && CheckBox23.Checked == true)
                             {
                                 MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
                             }
-                            if (iWho_Called == 2 && iANSW == 1 && CheckBox25.Checked == true)
+                            if (fileIndex == 2 && iANSW == 1 && CheckBox25.Checked == true)
                             {
                                 MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
                             }
@@ -1095,7 +1095,7 @@ namespace ChaDiModi
                 // The report must be closed before it is zipped or deleted. An exception from an
                 // earlier write leaves the stream open.
                 MYF2.Close();
-                if (iWho_Called == 1)
+                if (fileIndex == 1)
                 {
                     // Only the first panel reads ComboBox10. Any text other than the direct-output
                     // option zips the file.
@@ -1159,7 +1159,7 @@ namespace ChaDiModi
                         File.Delete(preFilename);
                     }
                 }
-                else if (iWho_Called == 2)
+                else if (fileIndex == 2)
                 {
                     if (ComboBox11.Text != "直接出力")
                     {

@@ -9,11 +9,11 @@ public partial class Form1 : Form
 	{
 		if (input.Index == 1)
 		{
-			nd();
+			ClearFirstPanel();
 		}
 		else if (input.Index == 2)
 		{
-			ne();
+			ClearSecondPanel();
 		}
 		if (input.Index == 1)
 		{
@@ -1487,7 +1487,7 @@ public partial class Form1 : Form
 		}
 		else if (input.Index == 2)
 		{
-			my(2);
+			RefreshSummaryTable(2);
 			PlotChart(2);
 			GroupBCount = 1;
 		}

@@ -179,7 +179,7 @@ namespace ChaDiModi
                 SelectedGroup = 2;
                 ActiveRow = 3;
             }
-            my(GroupBIndex);
+            RefreshSummaryTable(GroupBIndex);
             PlotChart(GroupBIndex);
             Button10.Enabled = false;
         }

@@ -12,15 +12,15 @@ namespace ChaDiModi
         /// rest. The B, C and D sets and the per-kind capacity and curve arrays are indexed per
         /// kind, not by position in the full list. So every loop below keeps one running source
         /// index and one running destination index for each kind, and the two must stay in step
-        /// with the kind codes. mofi picks the refresh done at the end: 1 or 2. Any other value
+        /// with the kind codes. fileIndex picks the refresh done at the end: 1 or 2. Any other value
         /// rebuilds the data but refreshes nothing.
         /// </summary>
-        private void ApplyCycleMerge(int mofi)
+        private void ApplyCycleMerge(int fileIndex)
         {
-            // The state is handed to AdvanceB only on the two early exits. The normal path never
+            // The state is handed to SwitchSlotsBack only on the two early exits. The normal path never
             // passes it on.
-            StateB state;
-            state.Value = mofi;
+            SwitchBackState state;
+            state.FileIndex = fileIndex;
             state.Owner = this;
 
             // Guard. DischargeCycles must be a valid position in the row, because the merged list
@@ -29,7 +29,7 @@ namespace ChaDiModi
             if (CycleIndexSets![ActiveRow].Length - 1 < DischargeCycles)
             {
                 MessageBox.Show("선택한 사이클 구성이 잘못되었습니다.");
-                AdvanceB(ref state);
+                SwitchSlotsBack(ref state);
                 return;
             }
             // Each kind code is a single digit, so this string is the two-character code of the
@@ -41,7 +41,7 @@ namespace ChaDiModi
             if (cycle_test == ResourceStrings.GetString(35664) || cycle_test == ResourceStrings.GetString(35677))
             {
                 MessageBox.Show("연속된 rest 사이클입니다.");
-                AdvanceB(ref state);
+                SwitchSlotsBack(ref state);
                 return;
             }
 
@@ -1159,36 +1159,36 @@ namespace ChaDiModi
                     dis_1++;
                 }
             }
-            // Refresh happens only after all arrays of SelectedGroup have been rebuilt. With mofi
-            // 1 the calls are UpdateChart and RefreshCycleTable. With mofi 2 they are PlotChart and
-            // my. Any other value leaves the display unrefreshed.
-            if (mofi == 1)
+            // Refresh happens only after all arrays of SelectedGroup have been rebuilt. With fileIndex
+            // 1 the calls are UpdateChart and RefreshCycleTable. With fileIndex 2 they are PlotChart and
+            // RefreshSummaryTable. Any other value leaves the display unrefreshed.
+            if (fileIndex == 1)
             {
                 UpdateChart(SelectedGroup); RefreshCycleTable(SelectedGroup);
             }
-            else if (mofi == 2)
+            else if (fileIndex == 2)
             {
-                PlotChart(SelectedGroup); my(SelectedGroup);
+                PlotChart(SelectedGroup); RefreshSummaryTable(SelectedGroup);
             }
         }
 
         /// <summary>
-        /// Switches the file in state.Value back on ApplyCycleMerge's early exits, which have
+        /// Switches the file in state.FileIndex back on ApplyCycleMerge's early exits, which have
         /// written nothing into the new slot: 1 for slots 0/1 and ActiveChannelIndex, 2 for slots
         /// 2/3 and GroupBIndex. The index, SelectedGroup and ActiveRow go back to their values
         /// before the merge's caller switched them.
         /// </summary>
-        private static void AdvanceB(ref StateB state)
+        private static void SwitchSlotsBack(ref SwitchBackState state)
         {
             Form1 form = state.Owner;
             int slot = form.ActiveRow;
             form.ActiveRow = form.SelectedGroup;
             form.SelectedGroup = slot;
-            if (state.Value == 1)
+            if (state.FileIndex == 1)
             {
                 form.ActiveChannelIndex = slot;
             }
-            else if (state.Value == 2)
+            else if (state.FileIndex == 2)
             {
                 form.GroupBIndex = slot;
             }

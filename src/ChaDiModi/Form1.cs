@@ -611,7 +611,7 @@ namespace ChaDiModi
         /// Rebuilds the file-2 table (SummaryGrid) for one slot, as RefreshCycleTable does for
         /// file 1.
         /// </summary>
-        private void my(int slot)
+        private void RefreshSummaryTable(int slot)
         {
             FillCycleTable(SummaryGrid, slot, SummaryUnitDivisor());
         }
@@ -1094,7 +1094,7 @@ namespace ChaDiModi
         /// Runs first when file 1 is loaded: clears its table and chart, counts no file 1 until
         /// LoadChannelData ends, and disables its undo button.
         /// </summary>
-        private void nd()
+        private void ClearFirstPanel()
         {
             CycleGrid.Columns.Clear();
             CycleGrid.Rows.Clear();
@@ -1107,7 +1107,7 @@ namespace ChaDiModi
         /// <summary>
         /// The same for file 2.
         /// </summary>
-        private void ne()
+        private void ClearSecondPanel()
         {
             SummaryGrid.Columns.Clear();
             SummaryGrid.Rows.Clear();
