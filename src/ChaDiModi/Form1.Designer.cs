@@ -956,7 +956,7 @@ namespace ChaDiModi
             Button07.TabIndex = 30;
             Button07.Text = ResourceStrings.GetString(40638);
             Button07.UseVisualStyleBackColor = true;
-            Button07.Click += ImportFirstData;
+            Button07.Click += UndoFirst;
             // 
             // Button06
             // 
@@ -966,7 +966,7 @@ namespace ChaDiModi
             Button06.TabIndex = 29;
             Button06.Text = ResourceStrings.GetString(40533);
             Button06.UseVisualStyleBackColor = true;
-            Button06.Click += OnFirstBackClick;
+            Button06.Click += MergeFirstSteps;
             // 
             // Button02
             // 
@@ -986,7 +986,7 @@ namespace ChaDiModi
             Button04.TabIndex = 26;
             Button04.Text = ResourceStrings.GetString(40449);
             Button04.UseVisualStyleBackColor = true;
-            Button04.Click += LoadFirstFromFile;
+            Button04.Click += SelectFirstStep;
             // 
             // Button01
             // 
@@ -1026,7 +1026,7 @@ namespace ChaDiModi
             Button03.TabIndex = 27;
             Button03.Text = ResourceStrings.GetString(40908);
             Button03.UseVisualStyleBackColor = true;
-            Button03.Click += AdvanceCycleState;
+            Button03.Click += JoinFiles;
             // 
             // OpenDialog
             // 
@@ -1858,7 +1858,7 @@ namespace ChaDiModi
             Button10.TabIndex = 50;
             Button10.Text = ResourceStrings.GetString(40638);
             Button10.UseVisualStyleBackColor = true;
-            Button10.Click += ImportSecondData;
+            Button10.Click += UndoSecond;
             // 
             // Button11
             // 
@@ -1868,7 +1868,7 @@ namespace ChaDiModi
             Button11.TabIndex = 47;
             Button11.Text = ResourceStrings.GetString(40449);
             Button11.UseVisualStyleBackColor = true;
-            Button11.Click += LoadSecondFromFile;
+            Button11.Click += SelectSecondStep;
             // 
             // Button12
             // 
@@ -1878,7 +1878,7 @@ namespace ChaDiModi
             Button12.TabIndex = 49;
             Button12.Text = ResourceStrings.GetString(40533);
             Button12.UseVisualStyleBackColor = true;
-            Button12.Click += OnSumClick;
+            Button12.Click += MergeSecondSteps;
             // 
             // TextBox36
             // 

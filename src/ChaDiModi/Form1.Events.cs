@@ -80,7 +80,7 @@ namespace ChaDiModi
                     if (SeriesOrderA[ActiveChannelIndex] != 0)
                     {
                         RefreshCycleTable(ActiveChannelIndex);
-                        UpdateChart(ActiveChannelIndex);
+                        RefreshCyclePlot(ActiveChannelIndex);
                     }
                 }
                 // Modes in this list read SeriesOrderB instead. A mode in neither list leaves the
@@ -95,7 +95,7 @@ namespace ChaDiModi
                     if (SeriesOrderB[ActiveChannelIndex] != 0)
                     {
                         RefreshCycleTable(ActiveChannelIndex);
-                        UpdateChart(ActiveChannelIndex);
+                        RefreshCyclePlot(ActiveChannelIndex);
                     }
                 }
             }
@@ -116,10 +116,10 @@ namespace ChaDiModi
             {
                 if (SeriesOrderA[GroupBIndex] != 0)
                 {
-                    // The table is rebuilt before the chart is replotted; PlotChart clears the
+                    // The table is rebuilt before the chart is replotted; RefreshSummaryPlot clears the
                     // chart first, so the new mode's series replace the old ones.
                     RefreshSummaryTable(GroupBIndex);
-                    PlotChart(GroupBIndex);
+                    RefreshSummaryPlot(GroupBIndex);
                 }
             }
             if (ComboBox07.Text == ResourceStrings.GetString(37984) ||
@@ -136,7 +136,7 @@ namespace ChaDiModi
                 }
 
                 RefreshSummaryTable(GroupBIndex);
-                PlotChart(GroupBIndex);
+                RefreshSummaryPlot(GroupBIndex);
             }
         }
 

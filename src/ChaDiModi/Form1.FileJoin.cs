@@ -15,7 +15,7 @@ public partial class Form1 : Form
     /// discharge, 2 for rest. The merge keeps that order: all cycles of the first file, then all
     /// cycles of the second.
     /// </summary>
-    private void AdvanceCycleState(object sender, EventArgs e)
+    private void JoinFiles(object sender, EventArgs e)
     {
         //-----共通ファイルを選択時の挙動-----//
         if (CycleTotal == 0 || GroupBCount == 0)
@@ -1490,7 +1490,7 @@ public partial class Form1 : Form
 
         // Runs only after every merged array is filled, because the chart is drawn from the
         // merged slot.
-        UpdateChart(SelectedGroup);
+        RefreshCyclePlot(SelectedGroup);
 
         RefreshCycleTable(SelectedGroup);
 

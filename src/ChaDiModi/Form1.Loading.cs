@@ -1482,13 +1482,13 @@ public partial class Form1 : Form
 		if (input.Index == 1)
 		{
 			RefreshCycleTable(0);
-			UpdateChart(0);
+			RefreshCyclePlot(0);
 			CycleTotal = 1;
 		}
 		else if (input.Index == 2)
 		{
 			RefreshSummaryTable(2);
-			PlotChart(2);
+			RefreshSummaryPlot(2);
 			GroupBCount = 1;
 		}
 	}

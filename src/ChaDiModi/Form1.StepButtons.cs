@@ -5,7 +5,7 @@ namespace ChaDiModi
 {
     public partial class Form1 : Form
     {
-        private void OnSumClick(object sender, EventArgs e)
+        private void MergeSecondSteps(object sender, EventArgs e)
         {
             // A box that does not hold a whole number gets the same message as an empty one,
             // before the group state is toggled.
@@ -69,9 +69,9 @@ namespace ChaDiModi
         }
 
         /// <summary>
-        /// File 1's merge of two adjacent steps, the twin of OnSumClick.
+        /// File 1's merge of two adjacent steps, the twin of MergeSecondSteps.
         /// </summary>
-        private void OnFirstBackClick(object sender, EventArgs e)
+        private void MergeFirstSteps(object sender, EventArgs e)
         {
             if (!int.TryParse(TextBox17.Text, out _) || !int.TryParse(TextBox16.Text, out _))
             {
@@ -120,7 +120,7 @@ namespace ChaDiModi
         }
 
         /// <summary>
-        /// Toggles ActiveChannelIndex between 0 and 1 as AdvanceCycleState does, keeping
+        /// Toggles ActiveChannelIndex between 0 and 1 as JoinFiles does, keeping
         /// SelectedGroup equal to it and ActiveRow on the other value.
         /// </summary>
         private void SwitchFirstFile()
@@ -144,7 +144,7 @@ namespace ChaDiModi
         /// before it in the first, so this switches back, shows that slot's series flags where a
         /// join changed them and refreshes the file-1 table and chart.
         /// </summary>
-        private void ImportFirstData(object sender, EventArgs e)
+        private void UndoFirst(object sender, EventArgs e)
         {
             SwitchFirstFile();
             CheckBox01.Checked = SeriesOrderA[ActiveChannelIndex] == 1;
@@ -158,14 +158,14 @@ namespace ChaDiModi
             CheckBox16.Checked = SeriesOrderK[ActiveChannelIndex] == 1;
             CheckBox14.Checked = SeriesOrderL[ActiveChannelIndex] == 1;
             RefreshCycleTable(ActiveChannelIndex);
-            UpdateChart(ActiveChannelIndex);
+            RefreshCyclePlot(ActiveChannelIndex);
             Button07.Enabled = false;
         }
 
         /// <summary>
-        /// Undoes file 2's last merge, switching GroupBIndex back as OnSumClick switches it.
+        /// Undoes file 2's last merge, switching GroupBIndex back as MergeSecondSteps switches it.
         /// </summary>
-        private void ImportSecondData(object sender, EventArgs e)
+        private void UndoSecond(object sender, EventArgs e)
         {
             if (GroupBIndex == 2)
             {
@@ -180,16 +180,16 @@ namespace ChaDiModi
                 ActiveRow = 3;
             }
             RefreshSummaryTable(GroupBIndex);
-            PlotChart(GroupBIndex);
+            RefreshSummaryPlot(GroupBIndex);
             Button10.Enabled = false;
         }
 
-        private void LoadFirstFromFile(object sender, EventArgs e)
+        private void SelectFirstStep(object sender, EventArgs e)
         {
             SelectStep(ComboBox08, TextBox15, CycleTotal, ActiveChannelIndex, TextBox17);
         }
 
-        private void LoadSecondFromFile(object sender, EventArgs e)
+        private void SelectSecondStep(object sender, EventArgs e)
         {
             SelectStep(ComboBox09, TextBox36, GroupBCount, GroupBIndex, TextBox37);
         }

@@ -1160,15 +1160,15 @@ namespace ChaDiModi
                 }
             }
             // Refresh happens only after all arrays of SelectedGroup have been rebuilt. With fileIndex
-            // 1 the calls are UpdateChart and RefreshCycleTable. With fileIndex 2 they are PlotChart and
+            // 1 the calls are RefreshCyclePlot and RefreshCycleTable. With fileIndex 2 they are RefreshSummaryPlot and
             // RefreshSummaryTable. Any other value leaves the display unrefreshed.
             if (fileIndex == 1)
             {
-                UpdateChart(SelectedGroup); RefreshCycleTable(SelectedGroup);
+                RefreshCyclePlot(SelectedGroup); RefreshCycleTable(SelectedGroup);
             }
             else if (fileIndex == 2)
             {
-                PlotChart(SelectedGroup); RefreshSummaryTable(SelectedGroup);
+                RefreshSummaryPlot(SelectedGroup); RefreshSummaryTable(SelectedGroup);
             }
         }
 

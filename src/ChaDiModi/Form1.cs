@@ -1046,7 +1046,7 @@ namespace ChaDiModi
         /// <summary>
         /// The file-1 chart: clears CyclePlot and draws the charge and discharge steps of channel.
         /// </summary>
-        private void UpdateChart(int channel)
+        private void RefreshCyclePlot(int channel)
         {
             DrawCyclePlot(CyclePlot, channel, CycleUnitDivisor());
         }
@@ -1054,7 +1054,7 @@ namespace ChaDiModi
         /// <summary>
         /// The file-2 chart: clears SummaryPlot and draws the charge and discharge steps of slot.
         /// </summary>
-        private void PlotChart(int slot)
+        private void RefreshSummaryPlot(int slot)
         {
             DrawCyclePlot(SummaryPlot, slot, SummaryUnitDivisor());
         }
