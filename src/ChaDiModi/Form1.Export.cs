@@ -26,11 +26,11 @@ namespace ChaDiModi
                 // Drops the last three characters, assumed to be a three-letter extension, and
                 // keeps the dot, so "run01.csv" becomes "run01.cyc.csv". A shorter path makes
                 // Remove throw.
-                preFilename = SourceFileName.Remove(SourceFileName.Length - 3) + "cyc.csv";
+                preFilename = FirstFilePath.Remove(FirstFilePath.Length - 3) + "cyc.csv";
             }
             else
             {
-                preFilename = ExportFilePath.Remove(ExportFilePath.Length - 3) + "cyc.csv";
+                preFilename = SecondFilePath.Remove(SecondFilePath.Length - 3) + "cyc.csv";
             }
             // When IsApplying is 0 the user picks the target in a dialog, seeded with the name
             // without ".csv". Any other value writes straight to the derived name with no prompt.
@@ -324,12 +324,12 @@ namespace ChaDiModi
                 MYF2.Write("Title,");
 
                 string nyaallTest = "";
-                // Joins every entry of CycleIndexSets with the resource separator, then drops one
+                // Joins every entry of CycleKinds with the resource separator, then drops one
                 // trailing character. This assumes the separator is one character long. An empty
-                // CycleIndexSets makes Remove(-1) throw.
-                for (int i = 0; i < CycleIndexSets[SelectedGroup].Length; i++)
+                // CycleKinds makes Remove(-1) throw.
+                for (int i = 0; i < CycleKinds[SelectedGroup].Length; i++)
                 {
-                    nyaallTest = nyaallTest + CycleIndexSets[SelectedGroup][i].ToString() + ResourceStrings.GetString(37442);
+                    nyaallTest = nyaallTest + CycleKinds[SelectedGroup][i].ToString() + ResourceStrings.GetString(37442);
                 }
                 nyaallTest = nyaallTest.Remove(nyaallTest.Length - 1);
                 MYF2.Write(nyaallTest + "\r\n");
@@ -634,19 +634,19 @@ namespace ChaDiModi
                     MYF2.WriteLine(ResourceStrings.GetString(37663) + Label29.Text);
                 }
                 MYF2.Write("Charge.Step[t],");
-                MYF2.Write(CycleKindsA[SelectedGroup].ToString() + ",");
+                MYF2.Write(MaxChargeCapacityCycle[SelectedGroup].ToString() + ",");
                 // The rates are formatted through a composite format string from ResourceStrings,
                 // so precision and culture follow that string.
-                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateA[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37061), MaxChargeCapacity[SelectedGroup]);
                 MYF2.Write(ResourceStrings.GetString(37557));
-                MYF2.Write(ResourceStrings.GetString(37071) + CycleKindsB[SelectedGroup].ToString() + ",");
-                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateB[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37071) + MaxDischargeCapacityCycle[SelectedGroup].ToString() + ",");
+                MYF2.Write(ResourceStrings.GetString(37061), MaxDischargeCapacity[SelectedGroup]);
                 MYF2.Write(ResourceStrings.GetString(37557));
-                MYF2.Write(ResourceStrings.GetString(37092) + CycleKindsC[SelectedGroup].ToString() + ",");
-                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateC[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37092) + MaxChargeEnergyCycle[SelectedGroup].ToString() + ",");
+                MYF2.Write(ResourceStrings.GetString(37061), MaxChargeEnergy[SelectedGroup]);
                 MYF2.Write(ResourceStrings.GetString(37117));
-                MYF2.Write(ResourceStrings.GetString(37112) + CycleKindsD[SelectedGroup].ToString() + ",");
-                MYF2.Write(ResourceStrings.GetString(37061), SeriesRateD[SelectedGroup]);
+                MYF2.Write(ResourceStrings.GetString(37112) + MaxDischargeEnergyCycle[SelectedGroup].ToString() + ",");
+                MYF2.Write(ResourceStrings.GetString(37061), MaxDischargeEnergy[SelectedGroup]);
                 MYF2.Write(ResourceStrings.GetString(37117));
                 // The Max counts are zero-based upper indexes. The tables below write count + 1
                 // rows.
@@ -710,7 +710,7 @@ namespace ChaDiModi
                 else
                 {
                     // Reference cycle indexes for the percentage columns. With the checkbox ticked
-                    // they come from CycleKindsA–D. Otherwise all four use the typed 1-based cycle
+                    // they come from MaxChargeCapacityCycle–D. Otherwise all four use the typed 1-based cycle
                     // minus one, so typing 1 uses cycle index 0. int.Parse throws on empty or
                     // non-numeric text.
                     int refBunbo;
@@ -721,10 +721,10 @@ namespace ChaDiModi
                     {
                         if (CheckBox24.Checked == true)
                         {
-                            refBunbo = CycleKindsA[SelectedGroup];
-                            refBunbo2 = CycleKindsB[SelectedGroup];
-                            refBunbo3 = CycleKindsC[SelectedGroup];
-                            refBunbo4 = CycleKindsD[SelectedGroup];
+                            refBunbo = MaxChargeCapacityCycle[SelectedGroup];
+                            refBunbo2 = MaxDischargeCapacityCycle[SelectedGroup];
+                            refBunbo3 = MaxChargeEnergyCycle[SelectedGroup];
+                            refBunbo4 = MaxDischargeEnergyCycle[SelectedGroup];
                         }
                         else
                         {
@@ -738,10 +738,10 @@ namespace ChaDiModi
                     {
                         if (CheckBox26.Checked == true)
                         {
-                            refBunbo = CycleKindsA[SelectedGroup];
-                            refBunbo2 = CycleKindsB[SelectedGroup];
-                            refBunbo3 = CycleKindsC[SelectedGroup];
-                            refBunbo4 = CycleKindsD[SelectedGroup];
+                            refBunbo = MaxChargeCapacityCycle[SelectedGroup];
+                            refBunbo2 = MaxDischargeCapacityCycle[SelectedGroup];
+                            refBunbo3 = MaxChargeEnergyCycle[SelectedGroup];
+                            refBunbo4 = MaxDischargeEnergyCycle[SelectedGroup];
                         }
                         else
                         {
@@ -835,14 +835,14 @@ namespace ChaDiModi
                 // Reset Mark
                 MYF2.WriteLine("Reset Cycle");
 
-                // Reset rows are 0-based and cover bElem + 1 entries. CycleIndexSetsB, C and D are
-                // each read only up to their own maximum.
+                // Reset rows are 0-based and cover bElem + 1 entries. ChargePointCounts, DischargePointCounts and
+                // RestPointCounts are each read only up to their own maximum.
                 for (int ii = 0; ii < bElem + 1; ii++)
                 {
                     MYF2.Write(ii.ToString() + ",");
                     if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
                     {
-                        MYF2.Write(CycleIndexSetsB[SelectedGroup][ii].ToString() + ",");
+                        MYF2.Write(ChargePointCounts[SelectedGroup][ii].ToString() + ",");
                     }
                     else
                     {
@@ -851,7 +851,7 @@ namespace ChaDiModi
 
                     if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
                     {
-                        MYF2.Write(CycleIndexSetsC[SelectedGroup][ii].ToString() + ",");
+                        MYF2.Write(DischargePointCounts[SelectedGroup][ii].ToString() + ",");
                     }
                     else
                     {
@@ -859,7 +859,7 @@ namespace ChaDiModi
                     }
                     if (ii < Max_rest_cycle_N[SelectedGroup] + 1)
                     {
-                        MYF2.Write(CycleIndexSetsD[SelectedGroup][ii].ToString() + ",");
+                        MYF2.Write(RestPointCounts[SelectedGroup][ii].ToString() + ",");
                     }
                     else
                     {
@@ -876,13 +876,13 @@ namespace ChaDiModi
                 // Walks the step sequence in order. Codes 2, 0 and 1 each advance their own
                 // counter, so the n-th step of a kind uses the n-th curve set and point count of
                 // that kind. Any other code writes nothing.
-                for (int ii = 0; ii < CycleIndexSets[SelectedGroup].Length; ii++)
+                for (int ii = 0; ii < CycleKinds[SelectedGroup].Length; ii++)
                 {
-                    if (CycleIndexSets[SelectedGroup][ii] == 2)
+                    if (CycleKinds[SelectedGroup][ii] == 2)
                     {
-                        // The sweep point count is taken from CycleIndexSetsD, the same array used
+                        // The sweep point count is taken from RestPointCounts, the same array used
                         // for the rest column of the reset table.
-                        for (int jj = 0; jj < CycleIndexSetsD[SelectedGroup][SweepIdx]; jj++)
+                        for (int jj = 0; jj < RestPointCounts[SelectedGroup][SweepIdx]; jj++)
                         {
                             // The phase label precedes the first point without a separator or
                             // newline, so it shares that row with the first data cell.
@@ -951,9 +951,9 @@ namespace ChaDiModi
                         }
                         SweepIdx++;
                     }
-                    else if (CycleIndexSets[SelectedGroup][ii] == 0)
+                    else if (CycleKinds[SelectedGroup][ii] == 0)
                     {
-                        for (int jj = 0; jj < CycleIndexSetsB[SelectedGroup][ContinuousIdx]; jj++)
+                        for (int jj = 0; jj < ChargePointCounts[SelectedGroup][ContinuousIdx]; jj++)
                         {
                             if (jj == 0)
                             {
@@ -1022,9 +1022,9 @@ namespace ChaDiModi
                         }
                         ContinuousIdx++;
                     }
-                    else if (CycleIndexSets[SelectedGroup][ii] == 1)
+                    else if (CycleKinds[SelectedGroup][ii] == 1)
                     {
-                        for (int jj = 0; jj < CycleIndexSetsC[SelectedGroup][DcIdx]; jj++)
+                        for (int jj = 0; jj < DischargePointCounts[SelectedGroup][DcIdx]; jj++)
                         {
                             if (jj == 0)
                             {

@@ -11,7 +11,7 @@ public partial class Form1 : Form
     /// Joins the cycle data held in slot ActiveRow (the first file) and slot GroupBIndex (the
     /// second file) into slot SelectedGroup. Every series array is indexed [slot][cycle of one
     /// kind][sample]. Charge, discharge and rest cycles are numbered separately, and
-    /// CycleIndexSets[slot] records the kind of each cycle in test order: 0 for charge, 1 for
+    /// CycleKinds[slot] records the kind of each cycle in test order: 0 for charge, 1 for
     /// discharge, 2 for rest. The merge keeps that order: all cycles of the first file, then all
     /// cycles of the second.
     /// </summary>
@@ -184,7 +184,7 @@ public partial class Form1 : Form
         double lastCumulative = 0;
 
         // Picks the cumulative value at the very end of the first file, so the second file can
-        // continue from it. The last entry of CycleIndexSets tells which kind of cycle came last.
+        // continue from it. The last entry of CycleKinds tells which kind of cycle came last.
         // That cycle's samples are the final ones, and their last element is the running total.
         // Example: the first file ends on a discharge cycle whose last sample is 1500, and the
         // second file's first sample is 0. The second file's first sample is stored as 1500. This
@@ -192,17 +192,17 @@ public partial class Form1 : Form
         // If the last kind is not 0, 1 or 2, the offset stays 0.
         if (SeriesOrderG[SelectedGroup] == 1)
         {
-            if (CycleIndexSets[ActiveRow][CycleIndexSets[ActiveRow].Length - 1] == 0)
+            if (CycleKinds[ActiveRow][CycleKinds[ActiveRow].Length - 1] == 0)
             {
                 // The last charge cycle is the one at index Max_charge_cycle_N, and its last
                 // sample is the running total.
                 lastCumulative = CurveGroup04[ActiveRow][Max_charge_cycle_N[ActiveRow]][CurveGroup04[ActiveRow][Max_charge_cycle_N[ActiveRow]].Length - 1];
             }
-            else if (CycleIndexSets[ActiveRow][CycleIndexSets[ActiveRow].Length - 1] == 1)
+            else if (CycleKinds[ActiveRow][CycleKinds[ActiveRow].Length - 1] == 1)
             {
                 lastCumulative = CurveGroup05[ActiveRow][Max_discharge_cycle_N[ActiveRow]][CurveGroup05[ActiveRow][Max_discharge_cycle_N[ActiveRow]].Length - 1];
             }
-            else if (CycleIndexSets[ActiveRow][CycleIndexSets[ActiveRow].Length - 1] == 2)
+            else if (CycleKinds[ActiveRow][CycleKinds[ActiveRow].Length - 1] == 2)
             {
                 lastCumulative = CurveGroup06[ActiveRow][Max_rest_cycle_N[ActiveRow]][CurveGroup06[ActiveRow][Max_rest_cycle_N[ActiveRow]].Length - 1];
             }
@@ -210,13 +210,13 @@ public partial class Form1 : Form
 
         //----サイクル情報の配列結合----//
 
-        CycleIndexSets[SelectedGroup] = new int[CycleIndexSets[ActiveRow].Length + CycleIndexSets[GroupBIndex].Length];
+        CycleKinds[SelectedGroup] = new int[CycleKinds[ActiveRow].Length + CycleKinds[GroupBIndex].Length];
         // Concatenation keeps test order: the first file fills positions 0 to len1-1, and the
         // second file starts at len1. Example: kind lists of length 5 and 3 give 8 entries, and
         // the second file's entries start at position 5. The loops below rely on this boundary to
         // tell which file a position came from.
-        Array.Copy(CycleIndexSets[ActiveRow], CycleIndexSets[SelectedGroup], CycleIndexSets[ActiveRow].Length);
-        Array.Copy(CycleIndexSets[GroupBIndex], 0, CycleIndexSets[SelectedGroup], CycleIndexSets[ActiveRow].Length, CycleIndexSets[GroupBIndex].Length);
+        Array.Copy(CycleKinds[ActiveRow], CycleKinds[SelectedGroup], CycleKinds[ActiveRow].Length);
+        Array.Copy(CycleKinds[GroupBIndex], 0, CycleKinds[SelectedGroup], CycleKinds[ActiveRow].Length, CycleKinds[GroupBIndex].Length);
 
         //----各サイクルの回数をあつかう配列の生成----//
 
@@ -250,11 +250,11 @@ public partial class Form1 : Form
         }
 
         //----サイクルごとのデータ数を格納する配列----//
-        CycleIndexSetsB[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + 1];
+        ChargePointCounts[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + 1];
         // Each array has one slot per cycle of its kind, index + 1. Each slot will hold that
         // cycle's sample count.
-        CycleIndexSetsC[SelectedGroup] = new int[Max_discharge_cycle_N[SelectedGroup] + 1];
-        CycleIndexSetsD[SelectedGroup] = new int[Max_rest_cycle_N[SelectedGroup] + 1];
+        DischargePointCounts[SelectedGroup] = new int[Max_discharge_cycle_N[SelectedGroup] + 1];
+        RestPointCounts[SelectedGroup] = new int[Max_rest_cycle_N[SelectedGroup] + 1];
 
         //----時間のTIMEのデータを格納する配列----//
         CurveGroup01[SelectedGroup] = new double[Max_charge_cycle_N[SelectedGroup] + 1][];
@@ -335,11 +335,11 @@ public partial class Form1 : Form
         // first file, and any later position reads from the second. Each kind keeps its own read
         // counter in each file, so cycle n of a kind in the second file lands after all cycles of
         // that kind from the first file.
-        for (cycleIndex = 0; cycleIndex < CycleIndexSets[SelectedGroup].Length; cycleIndex++)
+        for (cycleIndex = 0; cycleIndex < CycleKinds[SelectedGroup].Length; cycleIndex++)
         {
-            if (cycleIndex < CycleIndexSets[ActiveRow].Length)
+            if (cycleIndex < CycleKinds[ActiveRow].Length)
             {
-                if (CycleIndexSets[SelectedGroup][cycleIndex] == 0)
+                if (CycleKinds[SelectedGroup][cycleIndex] == 0)
                 {
                     // The charge write position and the first file's read position advance
                     // together.
@@ -348,7 +348,7 @@ public partial class Form1 : Form
                     chargeIndex++;
                     firstCharge++;
                 }
-                else if (CycleIndexSets[SelectedGroup][cycleIndex] == 1)
+                else if (CycleKinds[SelectedGroup][cycleIndex] == 1)
                 {
                     Cycle_discharge_mAh[SelectedGroup][dischargeIndex] = Cycle_discharge_mAh[ActiveRow][firstDischarge];
                     Cycle_discharge_Wh[SelectedGroup][dischargeIndex] = Cycle_discharge_Wh[ActiveRow][firstDischarge];
@@ -358,7 +358,7 @@ public partial class Form1 : Form
             }
             else
             {
-                if (CycleIndexSets[SelectedGroup][cycleIndex] == 0)
+                if (CycleKinds[SelectedGroup][cycleIndex] == 0)
                 {
                     // The charge read position restarts at 0 for the second file.
                     Cycle_charge_mAh[SelectedGroup][chargeIndex] = Cycle_charge_mAh[GroupBIndex][secondCharge];
@@ -366,7 +366,7 @@ public partial class Form1 : Form
                     chargeIndex++;
                     secondCharge++;
                 }
-                else if (CycleIndexSets[SelectedGroup][cycleIndex] == 1)
+                else if (CycleKinds[SelectedGroup][cycleIndex] == 1)
                 {
                     Cycle_discharge_mAh[SelectedGroup][dischargeIndex] = Cycle_discharge_mAh[GroupBIndex][secondDischarge];
                     Cycle_discharge_Wh[SelectedGroup][dischargeIndex] = Cycle_discharge_Wh[GroupBIndex][secondDischarge];
@@ -378,56 +378,56 @@ public partial class Form1 : Form
 
         //-----順次試験データの総充放電容量と最大放電容量の添え字を変数にいれる----//
 
-        CycleKindsA[SelectedGroup] = 0; //変数を初期化しておく
+        MaxChargeCapacityCycle[SelectedGroup] = 0; //変数を初期化しておく
         // The peak search below only replaces these when a value is strictly greater, so they must
         // start at 0 on every merge.
-        CycleKindsB[SelectedGroup] = 0;
-        CycleKindsC[SelectedGroup] = 0;
-        CycleKindsD[SelectedGroup] = 0;
+        MaxDischargeCapacityCycle[SelectedGroup] = 0;
+        MaxChargeEnergyCycle[SelectedGroup] = 0;
+        MaxDischargeEnergyCycle[SelectedGroup] = 0;
 
-        SeriesRateA[SelectedGroup] = 0; //変数を初期化しておく
-        SeriesRateB[SelectedGroup] = 0;
-        SeriesRateC[SelectedGroup] = 0;
-        SeriesRateD[SelectedGroup] = 0;
+        MaxChargeCapacity[SelectedGroup] = 0; //変数を初期化しておく
+        MaxDischargeCapacity[SelectedGroup] = 0;
+        MaxChargeEnergy[SelectedGroup] = 0;
+        MaxDischargeEnergy[SelectedGroup] = 0;
 
         for (int i = 0; i < Max_charge_cycle_N[SelectedGroup] + 1; i++)
         {
             // Strict greater-than means the earliest cycle wins a tie. If every value is 0 or
             // negative, index 0 and value 0 are kept.
-            if (Cycle_charge_mAh[SelectedGroup][i] > SeriesRateA[SelectedGroup])
+            if (Cycle_charge_mAh[SelectedGroup][i] > MaxChargeCapacity[SelectedGroup])
             {
-                CycleKindsA[SelectedGroup] = i;
-                SeriesRateA[SelectedGroup] = Cycle_charge_mAh[SelectedGroup][i];
+                MaxChargeCapacityCycle[SelectedGroup] = i;
+                MaxChargeCapacity[SelectedGroup] = Cycle_charge_mAh[SelectedGroup][i];
             }
         }
 
         for (int i = 0; i < Max_discharge_cycle_N[SelectedGroup] + 1; i++)
         {
             // Peak discharge capacity. Ties keep the earliest cycle.
-            if (Cycle_discharge_mAh[SelectedGroup][i] > SeriesRateB[SelectedGroup])
+            if (Cycle_discharge_mAh[SelectedGroup][i] > MaxDischargeCapacity[SelectedGroup])
             {
-                CycleKindsB[SelectedGroup] = i;
-                SeriesRateB[SelectedGroup] = Cycle_discharge_mAh[SelectedGroup][i];
+                MaxDischargeCapacityCycle[SelectedGroup] = i;
+                MaxDischargeCapacity[SelectedGroup] = Cycle_discharge_mAh[SelectedGroup][i];
             }
         }
 
         for (int i = 0; i < Max_charge_cycle_N[SelectedGroup] + 1; i++)
         {
             // Peak charge energy. Ties keep the earliest cycle.
-            if (Cycle_charge_Wh[SelectedGroup][i] > SeriesRateC[SelectedGroup])
+            if (Cycle_charge_Wh[SelectedGroup][i] > MaxChargeEnergy[SelectedGroup])
             {
-                CycleKindsC[SelectedGroup] = i;
-                SeriesRateC[SelectedGroup] = Cycle_charge_Wh[SelectedGroup][i];
+                MaxChargeEnergyCycle[SelectedGroup] = i;
+                MaxChargeEnergy[SelectedGroup] = Cycle_charge_Wh[SelectedGroup][i];
             }
         }
 
         for (int i = 0; i < Max_discharge_cycle_N[SelectedGroup] + 1; i++)
         {
             // Peak discharge energy. Ties keep the earliest cycle.
-            if (Cycle_discharge_Wh[SelectedGroup][i] > SeriesRateD[SelectedGroup])
+            if (Cycle_discharge_Wh[SelectedGroup][i] > MaxDischargeEnergy[SelectedGroup])
             {
-                CycleKindsD[SelectedGroup] = i;
-                SeriesRateD[SelectedGroup] = Cycle_discharge_Wh[SelectedGroup][i];
+                MaxDischargeEnergyCycle[SelectedGroup] = i;
+                MaxDischargeEnergy[SelectedGroup] = Cycle_discharge_Wh[SelectedGroup][i];
             }
         }
 
@@ -451,50 +451,50 @@ public partial class Form1 : Form
         // Copies each cycle's sample count in the same order as the capacity pass, now including
         // rest cycles (kind 2). These counts size the sample arrays in the allocation loop, so
         // this pass must run before it.
-        for (countCycle = 0; countCycle < CycleIndexSets[SelectedGroup].Length; countCycle++)
+        for (countCycle = 0; countCycle < CycleKinds[SelectedGroup].Length; countCycle++)
         {
-            if (countCycle < CycleIndexSets[ActiveRow].Length)
+            if (countCycle < CycleKinds[ActiveRow].Length)
             {
-                if (CycleIndexSets[SelectedGroup][countCycle] == 0)
+                if (CycleKinds[SelectedGroup][countCycle] == 0)
                 {
                     // Sample count of the first file's charge cycle, placed at the merged charge
                     // position.
-                    CycleIndexSetsB[SelectedGroup][countCharge] = CycleIndexSetsB[ActiveRow][countFirstCharge];
+                    ChargePointCounts[SelectedGroup][countCharge] = ChargePointCounts[ActiveRow][countFirstCharge];
                     countCharge++;
                     countFirstCharge++;
                 }
-                else if (CycleIndexSets[SelectedGroup][countCycle] == 1)
+                else if (CycleKinds[SelectedGroup][countCycle] == 1)
                 {
-                    CycleIndexSetsC[SelectedGroup][countDischarge] = CycleIndexSetsC[ActiveRow][countFirstDischarge];
+                    DischargePointCounts[SelectedGroup][countDischarge] = DischargePointCounts[ActiveRow][countFirstDischarge];
                     countDischarge++;
                     countFirstDischarge++;
                 }
-                else if (CycleIndexSets[SelectedGroup][countCycle] == 2)
+                else if (CycleKinds[SelectedGroup][countCycle] == 2)
                 {
-                    CycleIndexSetsD[SelectedGroup][countRest] = CycleIndexSetsD[ActiveRow][countFirstRest];
+                    RestPointCounts[SelectedGroup][countRest] = RestPointCounts[ActiveRow][countFirstRest];
                     countRest++;
                     countFirstRest++;
                 }
             }
             else
             {
-                if (CycleIndexSets[SelectedGroup][countCycle] == 0)
+                if (CycleKinds[SelectedGroup][countCycle] == 0)
                 {
                     // The second file's counts continue after the first file's counts within each
                     // kind.
-                    CycleIndexSetsB[SelectedGroup][countCharge] = CycleIndexSetsB[GroupBIndex][countSecondCharge];
+                    ChargePointCounts[SelectedGroup][countCharge] = ChargePointCounts[GroupBIndex][countSecondCharge];
                     countCharge++;
                     countSecondCharge++;
                 }
-                else if (CycleIndexSets[SelectedGroup][countCycle] == 1)
+                else if (CycleKinds[SelectedGroup][countCycle] == 1)
                 {
-                    CycleIndexSetsC[SelectedGroup][countDischarge] = CycleIndexSetsC[GroupBIndex][countSecondDischarge];
+                    DischargePointCounts[SelectedGroup][countDischarge] = DischargePointCounts[GroupBIndex][countSecondDischarge];
                     countDischarge++;
                     countSecondDischarge++;
                 }
-                else if (CycleIndexSets[SelectedGroup][countCycle] == 2)
+                else if (CycleKinds[SelectedGroup][countCycle] == 2)
                 {
-                    CycleIndexSetsD[SelectedGroup][countRest] = CycleIndexSetsD[GroupBIndex][countSecondRest];
+                    RestPointCounts[SelectedGroup][countRest] = RestPointCounts[GroupBIndex][countSecondRest];
                     countRest++;
                     countSecondRest++;
                 }
@@ -511,72 +511,72 @@ public partial class Form1 : Form
         // above. Arrays of series that are not copied later stay all zeros, because new double
         // arrays start at 0. The copy loop writes into these arrays and needs them to already
         // exist at full length.
-        for (allocCycle = 0; allocCycle < CycleIndexSets[SelectedGroup].Length; allocCycle++)
+        for (allocCycle = 0; allocCycle < CycleKinds[SelectedGroup].Length; allocCycle++)
         {
-            if (CycleIndexSets[SelectedGroup][allocCycle] == 0)
+            if (CycleKinds[SelectedGroup][allocCycle] == 0)
             {
                 //----充電サイクルのデータ配列の生成----//
-                CurveGroup01[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup01[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup04[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup04[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup07[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup07[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup10[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup10[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup13[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup13[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup16[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup16[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup19[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup19[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup22[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup22[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup25[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup25[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
                 //----下ごしらえ----//
-                CurveGroup28[SelectedGroup][allocCharge] = new double[CycleIndexSetsB[SelectedGroup][allocCharge]];
+                CurveGroup28[SelectedGroup][allocCharge] = new double[ChargePointCounts[SelectedGroup][allocCharge]];
 
-                // This counter moves in step with CycleIndexSetsB, so allocCharge-th entry gets
+                // This counter moves in step with ChargePointCounts, so allocCharge-th entry gets
                 // the allocCharge-th count.
                 allocCharge++;
             }
-            else if (CycleIndexSets[SelectedGroup][allocCycle] == 1)
+            else if (CycleKinds[SelectedGroup][allocCycle] == 1)
             {
-                // Discharge cycles get all ten series arrays, sized from CycleIndexSetsC.
-                CurveGroup02[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup05[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup08[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup11[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup14[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup17[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup20[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup23[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup26[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
-                CurveGroup29[SelectedGroup][allocDischarge] = new double[CycleIndexSetsC[SelectedGroup][allocDischarge]];
+                // Discharge cycles get all ten series arrays, sized from DischargePointCounts.
+                CurveGroup02[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup05[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup08[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup11[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup14[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup17[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup20[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup23[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup26[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
+                CurveGroup29[SelectedGroup][allocDischarge] = new double[DischargePointCounts[SelectedGroup][allocDischarge]];
                 allocDischarge++;
             }
-            else if (CycleIndexSets[SelectedGroup][allocCycle] == 2)
+            else if (CycleKinds[SelectedGroup][allocCycle] == 2)
             {
-                // Rest cycles get all ten series arrays, sized from CycleIndexSetsD.
-                CurveGroup03[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup06[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup09[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup12[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup15[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup18[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup21[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup24[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup27[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
-                CurveGroup30[SelectedGroup][allocRest] = new double[CycleIndexSetsD[SelectedGroup][allocRest]];
+                // Rest cycles get all ten series arrays, sized from RestPointCounts.
+                CurveGroup03[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup06[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup09[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup12[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup15[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup18[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup21[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup24[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup27[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
+                CurveGroup30[SelectedGroup][allocRest] = new double[RestPointCounts[SelectedGroup][allocRest]];
                 allocRest++;
             }
         }
@@ -1117,12 +1117,12 @@ public partial class Form1 : Form
 
         //----候補地に格納する----//
 
-        for (copyCycle = 0; copyCycle < CycleIndexSets[SelectedGroup].Length; copyCycle++)
+        for (copyCycle = 0; copyCycle < CycleKinds[SelectedGroup].Length; copyCycle++)
         {
-            if (copyCycle < CycleIndexSets[ActiveRow].Length)
+            if (copyCycle < CycleKinds[ActiveRow].Length)
             {
 
-                if (CycleIndexSets[SelectedGroup][copyCycle] == 0)
+                if (CycleKinds[SelectedGroup][copyCycle] == 0)
                 {
                     //----充電サイクルの添え字を上昇させつつ格納した----//
 
@@ -1185,7 +1185,7 @@ public partial class Form1 : Form
 
 
                 }
-                else if (CycleIndexSets[SelectedGroup][copyCycle] == 1)
+                else if (CycleKinds[SelectedGroup][copyCycle] == 1)
                 {
                     //----放電サイクルの添え字を上昇させつつ格納した----//
                     if (SeriesOrderA[SelectedGroup] == 1)
@@ -1241,7 +1241,7 @@ public partial class Form1 : Form
 
 
                 }
-                else if (CycleIndexSets[SelectedGroup][copyCycle] == 2)
+                else if (CycleKinds[SelectedGroup][copyCycle] == 2)
                 {
                     //----休止サイクルの添え字を上昇させつつ格納した----//
 
@@ -1300,7 +1300,7 @@ public partial class Form1 : Form
             else
             {
 
-                if (CycleIndexSets[SelectedGroup][copyCycle] == 0)
+                if (CycleKinds[SelectedGroup][copyCycle] == 0)
                 {
                     //----充電サイクルの添え字を上昇させつつ格納した----//
 
@@ -1363,7 +1363,7 @@ public partial class Form1 : Form
 
 
                 }
-                else if (CycleIndexSets[SelectedGroup][copyCycle] == 1)
+                else if (CycleKinds[SelectedGroup][copyCycle] == 1)
                 {
                     //----放電サイクルの添え字を上昇させつつ格納した----//
 
@@ -1425,7 +1425,7 @@ public partial class Form1 : Form
 
 
                 }
-                else if (CycleIndexSets[SelectedGroup][copyCycle] == 2)
+                else if (CycleKinds[SelectedGroup][copyCycle] == 2)
                 {
                     //----休止サイクルの添え字を上昇させつつ格納した----//
 

@@ -17,11 +17,11 @@ public partial class Form1 : Form
 		}
 		if (input.Index == 1)
 		{
-			SourceFileName = SourceFilePath;
+			FirstFilePath = SourceFilePath;
 		}
 		else if (input.Index == 2)
 		{
-			ExportFilePath = SourceFilePath;
+			SecondFilePath = SourceFilePath;
 		}
 		string[] fields;
 		string key = ResourceStrings.GetString(42406);
@@ -935,23 +935,23 @@ public partial class Form1 : Form
 			}
 			else if (key == ResourceStrings.GetString(43894))
 			{
-				CycleKindsA[SelectedGroup] = int.Parse(fields[1]);
-				SeriesRateA[SelectedGroup] = double.Parse(fields[2]);
+				MaxChargeCapacityCycle[SelectedGroup] = int.Parse(fields[1]);
+				MaxChargeCapacity[SelectedGroup] = double.Parse(fields[2]);
 			}
 			else if (key == ResourceStrings.GetString(43791))
 			{
-				CycleKindsB[SelectedGroup] = int.Parse(fields[1]);
-				SeriesRateB[SelectedGroup] = double.Parse(fields[2]);
+				MaxDischargeCapacityCycle[SelectedGroup] = int.Parse(fields[1]);
+				MaxDischargeCapacity[SelectedGroup] = double.Parse(fields[2]);
 			}
 			else if (key == ResourceStrings.GetString(43982))
 			{
-				CycleKindsC[SelectedGroup] = int.Parse(fields[1]);
-				SeriesRateC[SelectedGroup] = double.Parse(fields[2]);
+				MaxChargeEnergyCycle[SelectedGroup] = int.Parse(fields[1]);
+				MaxChargeEnergy[SelectedGroup] = double.Parse(fields[2]);
 			}
 			else if (key == ResourceStrings.GetString(43813))
 			{
-				CycleKindsD[SelectedGroup] = int.Parse(fields[1]);
-				SeriesRateD[SelectedGroup] = double.Parse(fields[2]);
+				MaxDischargeEnergyCycle[SelectedGroup] = int.Parse(fields[1]);
+				MaxDischargeEnergy[SelectedGroup] = double.Parse(fields[2]);
 			}
 			else if (key == ResourceStrings.GetString(43772))
 			{
@@ -971,9 +971,9 @@ public partial class Form1 : Form
 			Max_rest_cycle_N[SelectedGroup] = -1;
 			Max_cycle_wzr_N[SelectedGroup] = Max_cycle_N[SelectedGroup];
 		}
-		CycleIndexSetsB[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + 1];
-		CycleIndexSetsC[SelectedGroup] = new int[Max_discharge_cycle_N[SelectedGroup] + 1];
-		CycleIndexSetsD[SelectedGroup] = new int[Max_rest_cycle_N[SelectedGroup] + 1];
+		ChargePointCounts[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + 1];
+		DischargePointCounts[SelectedGroup] = new int[Max_discharge_cycle_N[SelectedGroup] + 1];
+		RestPointCounts[SelectedGroup] = new int[Max_rest_cycle_N[SelectedGroup] + 1];
 		CurveGroup01[SelectedGroup] = new double[Max_charge_cycle_N[SelectedGroup] + 1][];
 		CurveGroup02[SelectedGroup] = new double[Max_discharge_cycle_N[SelectedGroup] + 1][];
 		CurveGroup03[SelectedGroup] = new double[Max_rest_cycle_N[SelectedGroup] + 1][];
@@ -1030,15 +1030,15 @@ public partial class Form1 : Form
 			fields = input.Reader.ReadLine().Split(',');
 			if (j <= Max_charge_cycle_N[SelectedGroup])
 			{
-				CycleIndexSetsB[SelectedGroup][j] = int.Parse(fields[1]);
+				ChargePointCounts[SelectedGroup][j] = int.Parse(fields[1]);
 			}
 			if (j <= Max_discharge_cycle_N[SelectedGroup])
 			{
-				CycleIndexSetsC[SelectedGroup][j] = int.Parse(fields[2]);
+				DischargePointCounts[SelectedGroup][j] = int.Parse(fields[2]);
 			}
 			if (j <= Max_rest_cycle_N[SelectedGroup])
 			{
-				CycleIndexSetsD[SelectedGroup][j] = int.Parse(fields[3]);
+				RestPointCounts[SelectedGroup][j] = int.Parse(fields[3]);
 			}
 		}
 		lastIndexedCycle = Max_cycle_wzr_N[SelectedGroup];
@@ -1046,42 +1046,42 @@ public partial class Form1 : Form
 		{
 			if (j <= Max_charge_cycle_N[SelectedGroup])
 			{
-				CurveGroup01[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup04[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup07[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup10[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup13[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup16[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup19[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup22[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup25[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
-				CurveGroup28[SelectedGroup][j] = new double[CycleIndexSetsB[SelectedGroup][j]];
+				CurveGroup01[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup04[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup07[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup10[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup13[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup16[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup19[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup22[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup25[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
+				CurveGroup28[SelectedGroup][j] = new double[ChargePointCounts[SelectedGroup][j]];
 			}
 			if (j <= Max_discharge_cycle_N[SelectedGroup])
 			{
-				CurveGroup02[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup05[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup08[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup11[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup14[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup17[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup20[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup23[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup26[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
-				CurveGroup29[SelectedGroup][j] = new double[CycleIndexSetsC[SelectedGroup][j]];
+				CurveGroup02[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup05[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup08[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup11[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup14[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup17[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup20[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup23[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup26[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
+				CurveGroup29[SelectedGroup][j] = new double[DischargePointCounts[SelectedGroup][j]];
 			}
 			if (double.Parse(SeriesNames[SelectedGroup]) > 1.0 && j <= Max_rest_cycle_N[SelectedGroup])
 			{
-				CurveGroup03[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup06[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup09[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup12[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup15[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup18[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup21[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup24[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup27[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
-				CurveGroup30[SelectedGroup][j] = new double[CycleIndexSetsD[SelectedGroup][j]];
+				CurveGroup03[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup06[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup09[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup12[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup15[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup18[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup21[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup24[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup27[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
+				CurveGroup30[SelectedGroup][j] = new double[RestPointCounts[SelectedGroup][j]];
 			}
 		}
 		if (double.Parse(SeriesNames[SelectedGroup]) == 1.0)
@@ -1095,7 +1095,7 @@ public partial class Form1 : Form
 					int cycle = i;
 					if (i <= Max_charge_cycle_N[SelectedGroup])
 					{
-						int lastPoint = CycleIndexSetsB[SelectedGroup][i] - 1;
+						int lastPoint = ChargePointCounts[SelectedGroup][i] - 1;
 						for (int k = 0; k <= lastPoint; k++)
 						{
 							fields = input.Reader.ReadLine().Split(',');
@@ -1128,7 +1128,7 @@ public partial class Form1 : Form
 					}
 					if (i <= Max_discharge_cycle_N[SelectedGroup])
 					{
-						int lastPoint = CycleIndexSetsC[SelectedGroup][i] - 1;
+						int lastPoint = DischargePointCounts[SelectedGroup][i] - 1;
 						for (int k = 0; k <= lastPoint; k++)
 						{
 							fields = input.Reader.ReadLine().Split(',');
@@ -1165,22 +1165,22 @@ public partial class Form1 : Form
 		else if (!(SeriesOrderA[SelectedGroup] == 0 & SeriesOrderB[SelectedGroup] == 0 & SeriesOrderC[SelectedGroup] == 0 & SeriesOrderF[SelectedGroup] == 0 & SeriesOrderH[SelectedGroup] == 0 & SeriesOrderI[SelectedGroup] == 0))
 		{
 			string[] orderParts = HeaderTitle.Split('+');
-			CycleIndexSets[SelectedGroup] = new int[orderParts.Length];
+			CycleKinds[SelectedGroup] = new int[orderParts.Length];
 			int lastPart = orderParts.Length - 1;
 			for (int l = 0; l <= lastPart; l++)
 			{
-				CycleIndexSets[SelectedGroup][l] = int.Parse(orderParts[l]);
+				CycleKinds[SelectedGroup][l] = int.Parse(orderParts[l]);
 			}
 			int chargeIndex = 0;
 			int dischargeIndex = 0;
 			int restIndex = 0;
 			input.Reader.ReadLine();
-			lastPart = CycleIndexSets[SelectedGroup].Length - 1;
+			lastPart = CycleKinds[SelectedGroup].Length - 1;
 			for (int m = 0; m <= lastPart; m++)
 			{
-				if (CycleIndexSets[SelectedGroup][m] == 0)
+				if (CycleKinds[SelectedGroup][m] == 0)
 				{
-					int lastPoint = CycleIndexSetsB[SelectedGroup][chargeIndex] - 1;
+					int lastPoint = ChargePointCounts[SelectedGroup][chargeIndex] - 1;
 					for (int point = 0; point <= lastPoint; point++)
 					{
 						fields = input.Reader.ReadLine().Split(',');
@@ -1224,9 +1224,9 @@ public partial class Form1 : Form
 					}
 					chargeIndex++;
 				}
-				else if (CycleIndexSets[SelectedGroup][m] == 1)
+				else if (CycleKinds[SelectedGroup][m] == 1)
 				{
-					int lastPoint = CycleIndexSetsC[SelectedGroup][dischargeIndex] - 1;
+					int lastPoint = DischargePointCounts[SelectedGroup][dischargeIndex] - 1;
 					for (int point = 0; point <= lastPoint; point++)
 					{
 						fields = input.Reader.ReadLine().Split(',');
@@ -1270,9 +1270,9 @@ public partial class Form1 : Form
 					}
 					dischargeIndex++;
 				}
-				else if (CycleIndexSets[SelectedGroup][m] == 2)
+				else if (CycleKinds[SelectedGroup][m] == 2)
 				{
-					int lastPoint = CycleIndexSetsD[SelectedGroup][restIndex] - 1;
+					int lastPoint = RestPointCounts[SelectedGroup][restIndex] - 1;
 					for (int point = 0; point <= lastPoint; point++)
 					{
 						fields = input.Reader.ReadLine().Split(',');
@@ -1320,7 +1320,7 @@ public partial class Form1 : Form
 		}
 		if (double.Parse(SeriesNames[SelectedGroup]) == 1.0)
 		{
-			CycleIndexSets[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + Max_discharge_cycle_N[SelectedGroup] + 2];
+			CycleKinds[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + Max_discharge_cycle_N[SelectedGroup] + 2];
 			if (input.Index == 1)
 			{
 				if (ComboBox01.Text == ResourceStrings.GetString(43469))
@@ -1331,12 +1331,12 @@ public partial class Form1 : Form
 					{
 						if (cycle <= Max_charge_cycle_N[SelectedGroup])
 						{
-							CycleIndexSets[SelectedGroup][position] = 0;
+							CycleKinds[SelectedGroup][position] = 0;
 							position++;
 						}
 						if (cycle <= Max_discharge_cycle_N[SelectedGroup])
 						{
-							CycleIndexSets[SelectedGroup][position] = 1;
+							CycleKinds[SelectedGroup][position] = 1;
 							position++;
 						}
 					}
@@ -1349,12 +1349,12 @@ public partial class Form1 : Form
 					{
 						if (cycle <= Max_discharge_cycle_N[SelectedGroup])
 						{
-							CycleIndexSets[SelectedGroup][position] = 1;
+							CycleKinds[SelectedGroup][position] = 1;
 							position++;
 						}
 						if (cycle <= Max_charge_cycle_N[SelectedGroup])
 						{
-							CycleIndexSets[SelectedGroup][position] = 0;
+							CycleKinds[SelectedGroup][position] = 0;
 							position++;
 						}
 					}
@@ -1368,12 +1368,12 @@ public partial class Form1 : Form
 				{
 					if (cycle <= Max_charge_cycle_N[SelectedGroup])
 					{
-						CycleIndexSets[SelectedGroup][position] = 0;
+						CycleKinds[SelectedGroup][position] = 0;
 						position++;
 					}
 					if (cycle <= Max_discharge_cycle_N[SelectedGroup])
 					{
-						CycleIndexSets[SelectedGroup][position] = 1;
+						CycleKinds[SelectedGroup][position] = 1;
 						position++;
 					}
 				}
@@ -1386,12 +1386,12 @@ public partial class Form1 : Form
 				{
 					if (cycle <= Max_discharge_cycle_N[SelectedGroup])
 					{
-						CycleIndexSets[SelectedGroup][position] = 1;
+						CycleKinds[SelectedGroup][position] = 1;
 						position++;
 					}
 					if (cycle <= Max_charge_cycle_N[SelectedGroup])
 					{
-						CycleIndexSets[SelectedGroup][position] = 0;
+						CycleKinds[SelectedGroup][position] = 0;
 						position++;
 					}
 				}
@@ -1403,37 +1403,37 @@ public partial class Form1 : Form
 			int dischargeIndex = 0;
 			int restIndex = 0;
 			double offset = 0.0;
-			int lastStep = CycleIndexSets[SelectedGroup].Length - 1;
+			int lastStep = CycleKinds[SelectedGroup].Length - 1;
 			for (int step = 0; step <= lastStep; step++)
 			{
-				if (CycleIndexSets[SelectedGroup][step] == 0)
+				if (CycleKinds[SelectedGroup][step] == 0)
 				{
-					int lastPoint = CycleIndexSetsB[SelectedGroup][chargeIndex] - 1;
+					int lastPoint = ChargePointCounts[SelectedGroup][chargeIndex] - 1;
 					for (int point = 0; point <= lastPoint; point++)
 					{
 						CurveGroup04[SelectedGroup][chargeIndex][point] += offset;
 					}
-					offset = CurveGroup04[SelectedGroup][chargeIndex][CycleIndexSetsB[SelectedGroup][chargeIndex] - 1];
+					offset = CurveGroup04[SelectedGroup][chargeIndex][ChargePointCounts[SelectedGroup][chargeIndex] - 1];
 					chargeIndex++;
 				}
-				else if (CycleIndexSets[SelectedGroup][step] == 1)
+				else if (CycleKinds[SelectedGroup][step] == 1)
 				{
-					int lastPoint = CycleIndexSetsC[SelectedGroup][dischargeIndex] - 1;
+					int lastPoint = DischargePointCounts[SelectedGroup][dischargeIndex] - 1;
 					for (int point = 0; point <= lastPoint; point++)
 					{
 						CurveGroup05[SelectedGroup][dischargeIndex][point] += offset;
 					}
-					offset = CurveGroup05[SelectedGroup][dischargeIndex][CycleIndexSetsC[SelectedGroup][dischargeIndex] - 1];
+					offset = CurveGroup05[SelectedGroup][dischargeIndex][DischargePointCounts[SelectedGroup][dischargeIndex] - 1];
 					dischargeIndex++;
 				}
-				else if (CycleIndexSets[SelectedGroup][step] == 2)
+				else if (CycleKinds[SelectedGroup][step] == 2)
 				{
-					int lastPoint = CycleIndexSetsD[SelectedGroup][restIndex] - 1;
+					int lastPoint = RestPointCounts[SelectedGroup][restIndex] - 1;
 					for (int point = 0; point <= lastPoint; point++)
 					{
 						CurveGroup06[SelectedGroup][restIndex][point] += offset;
 					}
-					offset = CurveGroup06[SelectedGroup][restIndex][CycleIndexSetsD[SelectedGroup][restIndex] - 1];
+					offset = CurveGroup06[SelectedGroup][restIndex][RestPointCounts[SelectedGroup][restIndex] - 1];
 					restIndex++;
 				}
 			}

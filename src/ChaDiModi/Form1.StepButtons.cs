@@ -38,14 +38,14 @@ namespace ChaDiModi
                     ActiveRow = 3;
                 }
 
-                ChargeCycles = int.Parse(TextBox37.Text);
-                DischargeCycles = int.Parse(TextBox38.Text);
-                // ChartWidth and ChartHeight are reset so that a value of 1 after the merge can
+                FirstStep = int.Parse(TextBox37.Text);
+                SecondStep = int.Parse(TextBox38.Text);
+                // CapacityCurveCumulative and EnergyCurveCumulative are reset so that a value of 1 after the merge can
                 // only come from this call, which then triggers one more merge.
-                ChartWidth = 0;
-                ChartHeight = 0;
+                CapacityCurveCumulative = 0;
+                EnergyCurveCumulative = 0;
                 ApplyCycleMerge(2);
-                if (ChartWidth == 1 || ChartHeight == 1)
+                if (CapacityCurveCumulative == 1 || EnergyCurveCumulative == 1)
                 {
                     ApplyCycleMerge(2);
                 }
@@ -93,12 +93,12 @@ namespace ChaDiModi
                     flags[SelectedGroup] = flags[ActiveRow];
                 }
 
-                ChargeCycles = int.Parse(TextBox17.Text);
-                DischargeCycles = int.Parse(TextBox16.Text);
-                ChartWidth = 0;
-                ChartHeight = 0;
+                FirstStep = int.Parse(TextBox17.Text);
+                SecondStep = int.Parse(TextBox16.Text);
+                CapacityCurveCumulative = 0;
+                EnergyCurveCumulative = 0;
                 ApplyCycleMerge(1);
-                if (ChartWidth == 1 || ChartHeight == 1)
+                if (CapacityCurveCumulative == 1 || EnergyCurveCumulative == 1)
                 {
                     ApplyCycleMerge(1);
                 }
@@ -213,9 +213,9 @@ namespace ChaDiModi
             }
 
             int number = int.Parse(numberBox.Text), count = 0;
-            for (int i = 0; i < CycleIndexSets[slot].Length; i++)
+            for (int i = 0; i < CycleKinds[slot].Length; i++)
             {
-                if (CycleIndexSets[slot][i] == kindBox.SelectedIndex && ++count == number)
+                if (CycleKinds[slot][i] == kindBox.SelectedIndex && ++count == number)
                 {
                     firstBox.Text = i.ToString();
                     return;

@@ -6,10 +6,10 @@ namespace ChaDiModi
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Merges the two adjacent entries at positions ChargeCycles and DischargeCycles of row
-        /// ActiveRow into one entry, and writes the result into slot SelectedGroup. CycleIndexSets
+        /// Merges the two adjacent entries at positions FirstStep and SecondStep of slot
+        /// ActiveRow into one entry, and writes the result into slot SelectedGroup. CycleKinds
         /// holds one kind code per cycle in test order: 0 for a charge, 1 for a discharge, 2 for a
-        /// rest. The B, C and D sets and the per-kind capacity and curve arrays are indexed per
+        /// rest. The point counts and the per-kind capacity and curve arrays are indexed per
         /// kind, not by position in the full list. So every loop below keeps one running source
         /// index and one running destination index for each kind, and the two must stay in step
         /// with the kind codes. fileIndex picks the refresh done at the end: 1 or 2. Any other value
@@ -23,10 +23,10 @@ namespace ChaDiModi
             state.FileIndex = fileIndex;
             state.Owner = this;
 
-            // Guard. DischargeCycles must be a valid position in the row, because the merged list
-            // is one shorter and its entry at DischargeCycles is read. A selection past the end
+            // Guard. SecondStep must be a valid position in the row, because the merged list
+            // is one shorter and its entry at SecondStep is read. A selection past the end
             // shows the message and leaves every array untouched.
-            if (CycleIndexSets![ActiveRow].Length - 1 < DischargeCycles)
+            if (CycleKinds![ActiveRow].Length - 1 < SecondStep)
             {
                 MessageBox.Show("선택한 사이클 구성이 잘못되었습니다.");
                 SwitchSlotsBack(ref state);
@@ -35,7 +35,7 @@ namespace ChaDiModi
             // Each kind code is a single digit, so this string is the two-character code of the
             // pair, first entry then second. Every branch below is chosen by comparing it with a
             // resource string, so the order of the two digits matters.
-            string cycle_test = CycleIndexSets![ActiveRow][ChargeCycles].ToString() + CycleIndexSets[ActiveRow][DischargeCycles].ToString();
+            string cycle_test = CycleKinds![ActiveRow][FirstStep].ToString() + CycleKinds[ActiveRow][SecondStep].ToString();
             // The pairs matched here are refused with the consecutive-rest message before anything
             // is allocated, so the data stays as it was.
             if (cycle_test == ResourceStrings.GetString(35664) || cycle_test == ResourceStrings.GetString(35677))
@@ -46,38 +46,38 @@ namespace ChaDiModi
             }
 
 
-            // The new kind list is exactly one entry shorter. Its slot at ChargeCycles holds the
-            // merged kind. Source entries after DischargeCycles move down by one. Example:
-            // [0,1,0,0,2] with ChargeCycles 2 and DischargeCycles 3 becomes [0,1,0,2].
-            CycleIndexSets[SelectedGroup] = new int[CycleIndexSets![ActiveRow].Length - 1];
+            // The new kind list is exactly one entry shorter. Its slot at FirstStep holds the
+            // merged kind. Source entries after SecondStep move down by one. Example:
+            // [0,1,0,0,2] with FirstStep 2 and SecondStep 3 becomes [0,1,0,2].
+            CycleKinds[SelectedGroup] = new int[CycleKinds![ActiveRow].Length - 1];
             int n_1;
             int n_2;
             // Entries before the merge point are copied unchanged.
-            for (n_1 = 0; n_1 < ChargeCycles; n_1++)
+            for (n_1 = 0; n_1 < FirstStep; n_1++)
             {
-                CycleIndexSets[SelectedGroup]![n_1] = CycleIndexSets![ActiveRow]![n_1];
+                CycleKinds[SelectedGroup]![n_1] = CycleKinds![ActiveRow]![n_1];
             }
             // The kind of the merged entry is taken from the pair code. Pairs that join a charge
             // with another entry become 0, discharge pairs become 1, and the two-rest pair becomes
             // 2. A pair code that matches none of these leaves the slot at its default of 0.
             if (cycle_test == ResourceStrings.GetString(35609) || cycle_test == ResourceStrings.GetString(35622) || cycle_test == ResourceStrings.GetString(35619))
             {
-                CycleIndexSets[SelectedGroup]![ChargeCycles] = 0;
+                CycleKinds[SelectedGroup]![FirstStep] = 0;
             }
             else if (cycle_test == ResourceStrings.GetString(35616) || cycle_test == ResourceStrings.GetString(35629) || cycle_test == ResourceStrings.GetString(35626))
             {
-                CycleIndexSets[SelectedGroup]![ChargeCycles] = 1;
+                CycleKinds[SelectedGroup]![FirstStep] = 1;
             }
             else if (cycle_test == ResourceStrings.GetString(35639))
             {
-                CycleIndexSets[SelectedGroup]![ChargeCycles] = 2;
+                CycleKinds[SelectedGroup]![FirstStep] = 2;
             }
             // Copies the tail shifted down by one: source position n+1 goes to destination n. It
-            // starts at DischargeCycles, so the second entry of the merged pair is the one
+            // starts at SecondStep, so the second entry of the merged pair is the one
             // dropped.
-            for (n_2 = DischargeCycles; n_2 + 1 < CycleIndexSets[ActiveRow].Length; n_2++)
+            for (n_2 = SecondStep; n_2 + 1 < CycleKinds[ActiveRow].Length; n_2++)
             {
-                CycleIndexSets[SelectedGroup]![n_2] = CycleIndexSets[ActiveRow]![n_2 + 1];
+                CycleKinds[SelectedGroup]![n_2] = CycleKinds[ActiveRow]![n_2 + 1];
             }
 
 
@@ -123,11 +123,11 @@ namespace ChaDiModi
 
             // Fresh arrays are allocated for SelectedGroup only. The ActiveRow arrays are read
             // further down, so they must not be replaced before the copies finish.
-            // CycleIndexSetsB, C and D hold the point count of each charge, discharge and rest
-            // cycle. Those counts set the length of each curve array.
-            CycleIndexSetsB[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + 1];
-            CycleIndexSetsC[SelectedGroup] = new int[Max_discharge_cycle_N[SelectedGroup] + 1];
-            CycleIndexSetsD[SelectedGroup] = new int[Max_rest_cycle_N[SelectedGroup] + 1];
+            // ChargePointCounts, DischargePointCounts and RestPointCounts hold the point count of each
+            // charge, discharge and rest cycle. Those counts set the length of each curve array.
+            ChargePointCounts[SelectedGroup] = new int[Max_charge_cycle_N[SelectedGroup] + 1];
+            DischargePointCounts[SelectedGroup] = new int[Max_discharge_cycle_N[SelectedGroup] + 1];
+            RestPointCounts[SelectedGroup] = new int[Max_rest_cycle_N[SelectedGroup] + 1];
             // Curve groups come in triples: one charge, one discharge and one rest array for each
             // series. For example 01/02/03, 04/05/06 and so on up to 28/29/30. Each outer array is
             // sized by its kind's maximum. The inner arrays are created later, once the merged
@@ -180,44 +180,44 @@ namespace ChaDiModi
             int z6 = 0;
             int z7 = 0;
 
-            for (; z1 < CycleIndexSets[ActiveRow]!.Length; z1++)
+            for (; z1 < CycleKinds[ActiveRow]!.Length; z1++)
             {
                 // Before the merge point, each source entry maps one-to-one to a destination entry
                 // of the same kind.
-                if (z1 < ChargeCycles)
+                if (z1 < FirstStep)
                 {
-                    if (CycleIndexSets[ActiveRow]![z1] == 0)
+                    if (CycleKinds[ActiveRow]![z1] == 0)
                     {
                         Cycle_charge_mAh[SelectedGroup]![z2] = Cycle_charge_mAh[ActiveRow]![z5];
                         Cycle_charge_Wh[SelectedGroup]![z2] = Cycle_charge_Wh[ActiveRow]![z5];
                         z2++;
                         z5++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![z1] == 1)
+                    else if (CycleKinds[ActiveRow]![z1] == 1)
                     {
                         Cycle_discharge_mAh[SelectedGroup]![z3] = Cycle_discharge_mAh[ActiveRow]![z6];
                         Cycle_discharge_Wh[SelectedGroup]![z3] = Cycle_discharge_Wh[ActiveRow]![z6];
                         z3++;
                         z6++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![z1] == 2)
+                    else if (CycleKinds[ActiveRow]![z1] == 2)
                     {
                         z4++;
                         z7++;
                     }
                 }
-                else if (z1 == ChargeCycles)
+                else if (z1 == FirstStep)
                 {
                     // At the merge point, the pair code decides which source entries are consumed.
                     // A same-kind pair consumes two of that kind. A mixed pair consumes one of
                     // each kind.
                     if (cycle_test == ResourceStrings.GetString(35609))
                     {
-                        // ChartWidth and ChartHeight are read here as they stand before the curve
+                        // CapacityCurveCumulative and EnergyCurveCumulative are read here as they stand before the curve
                         // merge further down, which may set them to 1. When a flag is 0, the
                         // capacities of both cycles are added: 1200 and 300 give 1500. When it is
                         // nonzero, only the second cycle's value is kept.
-                        if (ChartWidth == 0)
+                        if (CapacityCurveCumulative == 0)
                         {
                             Cycle_charge_mAh[SelectedGroup]![z2] = Cycle_charge_mAh[ActiveRow]![z5] + Cycle_charge_mAh[ActiveRow]![z5 + 1];
                         }
@@ -225,7 +225,7 @@ namespace ChaDiModi
                         {
                             Cycle_charge_mAh[SelectedGroup]![z2] = Cycle_charge_mAh[ActiveRow]![z5 + 1];
                         }
-                        if (ChartHeight == 0)
+                        if (EnergyCurveCumulative == 0)
                         {
                             Cycle_charge_Wh[SelectedGroup]![z2] = Cycle_charge_Wh[ActiveRow]![z5] + Cycle_charge_Wh[ActiveRow]![z5 + 1];
                         }
@@ -256,7 +256,7 @@ namespace ChaDiModi
                     else if (cycle_test == ResourceStrings.GetString(35616))
                     {
 
-                        if (ChartWidth == 0)
+                        if (CapacityCurveCumulative == 0)
                         {
                             Cycle_discharge_mAh[SelectedGroup]![z3] = Cycle_discharge_mAh[ActiveRow]![z6] + Cycle_discharge_mAh[ActiveRow]![z6 + 1];
                         }
@@ -264,7 +264,7 @@ namespace ChaDiModi
                         {
                             Cycle_discharge_mAh[SelectedGroup]![z3] = Cycle_discharge_mAh[ActiveRow]![z6 + 1];
                         }
-                        if (ChartHeight == 0)
+                        if (EnergyCurveCumulative == 0)
                         {
 
                             Cycle_discharge_Wh[SelectedGroup]![z3] = Cycle_discharge_Wh[ActiveRow]![z6] + Cycle_discharge_Wh[ActiveRow]![z6 + 1];
@@ -299,21 +299,21 @@ namespace ChaDiModi
                     }
 
                 }
-                else if (z1 != DischargeCycles)
+                else if (z1 != SecondStep)
                 {
-                    if (CycleIndexSets[ActiveRow]![z1] == 0)
+                    if (CycleKinds[ActiveRow]![z1] == 0)
                     {
                         Cycle_charge_mAh[SelectedGroup]![z2] = Cycle_charge_mAh[ActiveRow]![z5];
                         Cycle_charge_Wh[SelectedGroup]![z2] = Cycle_charge_Wh[ActiveRow]![z5];
                         z2++;z5++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![z1] == 1)
+                    else if (CycleKinds[ActiveRow]![z1] == 1)
                     {
                         Cycle_discharge_mAh[SelectedGroup]![z3] = Cycle_discharge_mAh[ActiveRow]![z6];
                         Cycle_discharge_Wh[SelectedGroup]![z3] = Cycle_discharge_Wh[ActiveRow]![z6];
                         z3++; z6++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![z1] == 2)
+                    else if (CycleKinds[ActiveRow]![z1] == 2)
                     {
                         z4++;
                         z7++;
@@ -321,35 +321,35 @@ namespace ChaDiModi
                 }
             }
 
-            // First maximum search, over per-kind indices. CycleKindsA to D receive the index
+            // First maximum search, over per-kind indices. The Max*Cycle fields receive the index
             // within the charge or discharge arrays. All of these values are reset and recomputed
             // further down, so this result does not survive the method.
-            SeriesRateA[SelectedGroup] = 0;
-            SeriesRateC[SelectedGroup] = 0;
-            SeriesRateB[SelectedGroup] = 0;
-            SeriesRateD[SelectedGroup] = 0;
+            MaxChargeCapacity[SelectedGroup] = 0;
+            MaxChargeEnergy[SelectedGroup] = 0;
+            MaxDischargeCapacity[SelectedGroup] = 0;
+            MaxDischargeEnergy[SelectedGroup] = 0;
 
             int z8;
             for (z8 = 0; z8 < Max_charge_cycle_N[SelectedGroup] + 1; z8++)
             {
                 // The comparison is strict and the maximum starts at 0. Ties keep the earliest
                 // cycle. When every value is 0 or below, the kind index is left as it was.
-                if (Cycle_charge_mAh[SelectedGroup]![z8] > SeriesRateA[SelectedGroup]) { CycleKindsA[SelectedGroup] = z8; SeriesRateA[SelectedGroup] = Cycle_charge_mAh[SelectedGroup]![z8]; }
+                if (Cycle_charge_mAh[SelectedGroup]![z8] > MaxChargeCapacity[SelectedGroup]) { MaxChargeCapacityCycle[SelectedGroup] = z8; MaxChargeCapacity[SelectedGroup] = Cycle_charge_mAh[SelectedGroup]![z8]; }
             }
             int z9;
             for (z9 = 0; z9 < Max_discharge_cycle_N[SelectedGroup] + 1; z9++)
             {
-                if (Cycle_discharge_mAh[SelectedGroup]![z9] > SeriesRateB[SelectedGroup]) { CycleKindsB[SelectedGroup] = z9; SeriesRateB[SelectedGroup] = Cycle_discharge_mAh[SelectedGroup]![z9]; }
+                if (Cycle_discharge_mAh[SelectedGroup]![z9] > MaxDischargeCapacity[SelectedGroup]) { MaxDischargeCapacityCycle[SelectedGroup] = z9; MaxDischargeCapacity[SelectedGroup] = Cycle_discharge_mAh[SelectedGroup]![z9]; }
             }
             int z10;
             for (z10 = 0; z10 < Max_charge_cycle_N[SelectedGroup] + 1; z10++)
             {
-                if (Cycle_charge_Wh[SelectedGroup]![z10] > SeriesRateC[SelectedGroup]) { CycleKindsC[SelectedGroup] = z10; SeriesRateC[SelectedGroup] = Cycle_charge_Wh[SelectedGroup]![z10]; }
+                if (Cycle_charge_Wh[SelectedGroup]![z10] > MaxChargeEnergy[SelectedGroup]) { MaxChargeEnergyCycle[SelectedGroup] = z10; MaxChargeEnergy[SelectedGroup] = Cycle_charge_Wh[SelectedGroup]![z10]; }
             }
             int z11;
             for (z11 = 0; z11 < Max_discharge_cycle_N[SelectedGroup] + 1; z11++)
             {
-                if (Cycle_discharge_Wh[SelectedGroup]![z11] > SeriesRateD[SelectedGroup]) { CycleKindsD[SelectedGroup] = z11; SeriesRateD[SelectedGroup] = Cycle_discharge_Wh[SelectedGroup]![z11]; }
+                if (Cycle_discharge_Wh[SelectedGroup]![z11] > MaxDischargeEnergy[SelectedGroup]) { MaxDischargeEnergyCycle[SelectedGroup] = z11; MaxDischargeEnergy[SelectedGroup] = Cycle_discharge_Wh[SelectedGroup]![z11]; }
             }
 
             // Same walk as the capacity loop, but over point counts. It also counts rest cycles,
@@ -363,30 +363,30 @@ namespace ChaDiModi
             int set_a_6 = 0;
             int set_a_7 = 0;
 
-            for (; set_a_1 < CycleIndexSets[ActiveRow]!.Length; set_a_1++)
+            for (; set_a_1 < CycleKinds[ActiveRow]!.Length; set_a_1++)
             {
-                if (set_a_1 < ChargeCycles)
+                if (set_a_1 < FirstStep)
                 {
-                    if (CycleIndexSets[ActiveRow]![set_a_1] == 0)
+                    if (CycleKinds[ActiveRow]![set_a_1] == 0)
                     {
-                        CycleIndexSetsB[SelectedGroup]![set_a_2] = CycleIndexSetsB[ActiveRow]![set_a_5];
+                        ChargePointCounts[SelectedGroup]![set_a_2] = ChargePointCounts[ActiveRow]![set_a_5];
                         set_a_2++;
                         set_a_5++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![set_a_1] == 1)
+                    else if (CycleKinds[ActiveRow]![set_a_1] == 1)
                     {
-                        CycleIndexSetsC[SelectedGroup]![set_a_3] = CycleIndexSetsC[ActiveRow]![set_a_6];
+                        DischargePointCounts[SelectedGroup]![set_a_3] = DischargePointCounts[ActiveRow]![set_a_6];
                         set_a_3++;
                         set_a_6++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![set_a_1] == 2)
+                    else if (CycleKinds[ActiveRow]![set_a_1] == 2)
                     {
-                        CycleIndexSetsD[SelectedGroup]![set_a_4] = CycleIndexSetsD[ActiveRow]![set_a_7];
+                        RestPointCounts[SelectedGroup]![set_a_4] = RestPointCounts[ActiveRow]![set_a_7];
                         set_a_4++;
                         set_a_7++;
                     }
                 }
-                else if (set_a_1 == ChargeCycles)
+                else if (set_a_1 == FirstStep)
                 {
                     if (cycle_test == ResourceStrings.GetString(35609))
                     {
@@ -394,7 +394,7 @@ namespace ChaDiModi
                         // 120 and 80 give 200. The curve copies below rely on this. The second
                         // curve is placed right after the first, and the two together must fill
                         // the new array exactly.
-                        CycleIndexSetsB[SelectedGroup]![set_a_2] = CycleIndexSetsB[ActiveRow]![set_a_5] + CycleIndexSetsB[ActiveRow]![set_a_5 + 1];
+                        ChargePointCounts[SelectedGroup]![set_a_2] = ChargePointCounts[ActiveRow]![set_a_5] + ChargePointCounts[ActiveRow]![set_a_5 + 1];
                         set_a_2++; set_a_5 += 2;
                     }
                     else if (cycle_test == ResourceStrings.GetString(35619))
@@ -402,52 +402,52 @@ namespace ChaDiModi
                         // In a charge-plus-rest merge, the rest's points become part of the charge
                         // cycle. The rest source index advances too, even though no rest entry is
                         // written.
-                        CycleIndexSetsB[SelectedGroup]![set_a_2] = CycleIndexSetsB[ActiveRow]![set_a_5] + CycleIndexSetsD[ActiveRow]![set_a_7];
+                        ChargePointCounts[SelectedGroup]![set_a_2] = ChargePointCounts[ActiveRow]![set_a_5] + RestPointCounts[ActiveRow]![set_a_7];
                         set_a_2++; set_a_5++; set_a_7++;
                     }
                     else if (cycle_test == ResourceStrings.GetString(35622))
                     {
-                        CycleIndexSetsB[SelectedGroup]![set_a_2] = CycleIndexSetsD[ActiveRow]![set_a_7] + CycleIndexSetsB[ActiveRow]![set_a_5];
+                        ChargePointCounts[SelectedGroup]![set_a_2] = RestPointCounts[ActiveRow]![set_a_7] + ChargePointCounts[ActiveRow]![set_a_5];
                         set_a_2++; set_a_5++; set_a_7++;
                     }
 
                     else if (cycle_test == ResourceStrings.GetString(35616))
                     {
-                        CycleIndexSetsC[SelectedGroup]![set_a_3] = CycleIndexSetsC[ActiveRow]![set_a_6] + CycleIndexSetsC[ActiveRow]![set_a_6 + 1];
+                        DischargePointCounts[SelectedGroup]![set_a_3] = DischargePointCounts[ActiveRow]![set_a_6] + DischargePointCounts[ActiveRow]![set_a_6 + 1];
                         set_a_3++; set_a_6 += 2;
                     }
                     else if (cycle_test == ResourceStrings.GetString(35626))
                     {
-                        CycleIndexSetsC[SelectedGroup]![set_a_3] = CycleIndexSetsC[ActiveRow]![set_a_6] + CycleIndexSetsD[ActiveRow]![set_a_7];
+                        DischargePointCounts[SelectedGroup]![set_a_3] = DischargePointCounts[ActiveRow]![set_a_6] + RestPointCounts[ActiveRow]![set_a_7];
                         set_a_3++; set_a_6++; set_a_7++;
                     }
                     else if (cycle_test == ResourceStrings.GetString(35629))
                     {
-                        CycleIndexSetsC[SelectedGroup]![set_a_3] = CycleIndexSetsD[ActiveRow]![set_a_7] + CycleIndexSetsC[ActiveRow]![set_a_6];
+                        DischargePointCounts[SelectedGroup]![set_a_3] = RestPointCounts[ActiveRow]![set_a_7] + DischargePointCounts[ActiveRow]![set_a_6];
                         set_a_3++; set_a_6++; set_a_7++;
                     }
                     else if (cycle_test == ResourceStrings.GetString(35639))
                     {
                         // Two rests merge into one rest whose count is the sum of both.
-                        CycleIndexSetsD[SelectedGroup]![set_a_4] = CycleIndexSetsD[ActiveRow]![set_a_7] + CycleIndexSetsD[ActiveRow]![set_a_7 + 1];
+                        RestPointCounts[SelectedGroup]![set_a_4] = RestPointCounts[ActiveRow]![set_a_7] + RestPointCounts[ActiveRow]![set_a_7 + 1];
                         set_a_4++; set_a_7 += 2;
                     }
                 }
-                else if (set_a_1 != DischargeCycles)
+                else if (set_a_1 != SecondStep)
                 {
-                    if (CycleIndexSets[ActiveRow]![set_a_1] == 0)
+                    if (CycleKinds[ActiveRow]![set_a_1] == 0)
                     {
-                        CycleIndexSetsB[SelectedGroup]![set_a_2] = CycleIndexSetsB[ActiveRow]![set_a_5];
+                        ChargePointCounts[SelectedGroup]![set_a_2] = ChargePointCounts[ActiveRow]![set_a_5];
                         set_a_2++; set_a_5++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![set_a_1] == 1)
+                    else if (CycleKinds[ActiveRow]![set_a_1] == 1)
                     {
-                        CycleIndexSetsC[SelectedGroup]![set_a_3] = CycleIndexSetsC[ActiveRow]![set_a_6];
+                        DischargePointCounts[SelectedGroup]![set_a_3] = DischargePointCounts[ActiveRow]![set_a_6];
                         set_a_3++; set_a_6++;
                     }
-                    else if (CycleIndexSets[ActiveRow]![set_a_1] == 2)
+                    else if (CycleKinds[ActiveRow]![set_a_1] == 2)
                     {
-                        CycleIndexSetsD[SelectedGroup]![set_a_4] = CycleIndexSetsD[ActiveRow]![set_a_7];
+                        RestPointCounts[SelectedGroup]![set_a_4] = RestPointCounts[ActiveRow]![set_a_7];
                         set_a_4++; set_a_7++;
                     }
                 }
@@ -458,48 +458,48 @@ namespace ChaDiModi
             // get the same length, so one point index lines up across series.
             int z16 = 0, z17 = 0, z18 = 0, z19 = 0;
 
-            for (; z16 < CycleIndexSets[SelectedGroup]!.Length; z16++)
+            for (; z16 < CycleKinds[SelectedGroup]!.Length; z16++)
             {
-                if (CycleIndexSets[SelectedGroup]![z16] == 0)
+                if (CycleKinds[SelectedGroup]![z16] == 0)
                 {
-                    CurveGroup01[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup04[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup07[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup10[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup13[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup16[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup19[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup22[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup25[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
-                    CurveGroup28[SelectedGroup]![z17] = new double[CycleIndexSetsB[SelectedGroup]![z17]];
+                    CurveGroup01[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup04[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup07[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup10[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup13[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup16[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup19[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup22[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup25[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
+                    CurveGroup28[SelectedGroup]![z17] = new double[ChargePointCounts[SelectedGroup]![z17]];
                     z17++;
                 }
-                else if (CycleIndexSets[SelectedGroup]![z16] == 1)
+                else if (CycleKinds[SelectedGroup]![z16] == 1)
                 {
-                    CurveGroup02[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup05[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup08[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup11[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup14[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup17[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup20[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup23[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup26[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
-                    CurveGroup29[SelectedGroup]![z18] = new double[CycleIndexSetsC[SelectedGroup]![z18]];
+                    CurveGroup02[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup05[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup08[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup11[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup14[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup17[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup20[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup23[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup26[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
+                    CurveGroup29[SelectedGroup]![z18] = new double[DischargePointCounts[SelectedGroup]![z18]];
                     z18++;
                 }
-                else if (CycleIndexSets[SelectedGroup]![z16] == 2)
+                else if (CycleKinds[SelectedGroup]![z16] == 2)
                 {
-                    CurveGroup03[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup06[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup09[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup12[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup15[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup18[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup21[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup24[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup27[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
-                    CurveGroup30[SelectedGroup]![z19] = new double[CycleIndexSetsD[SelectedGroup]![z19]];
+                    CurveGroup03[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup06[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup09[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup12[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup15[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup18[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup21[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup24[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup27[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
+                    CurveGroup30[SelectedGroup]![z19] = new double[RestPointCounts[SelectedGroup]![z19]];
                     z19++;
                 }
             }
@@ -517,15 +517,15 @@ namespace ChaDiModi
             if (!(SeriesOrderA[SelectedGroup] == 0 & SeriesOrderB[SelectedGroup] == 0 & SeriesOrderC[SelectedGroup] == 0 & SeriesOrderG[SelectedGroup] == 0))
             {
 
-                for (; z28 < CycleIndexSets[ActiveRow]!.Length; z28++)
+                for (; z28 < CycleKinds[ActiveRow]!.Length; z28++)
                 {
                     // Entries outside the merged pair are copied one-to-one. Entries before the
-                    // merge point and entries after DischargeCycles both land here. The pair
-                    // itself is handled once, at position ChargeCycles, and position
-                    // DischargeCycles is never visited on its own.
-                    if ((z28 < ChargeCycles) | (z28 > DischargeCycles))
+                    // merge point and entries after SecondStep both land here. The pair
+                    // itself is handled once, at position FirstStep, and position
+                    // SecondStep is never visited on its own.
+                    if ((z28 < FirstStep) | (z28 > SecondStep))
                     {
-                        if (CycleIndexSets[ActiveRow]![z28] == 0)
+                        if (CycleKinds[ActiveRow]![z28] == 0)
                         {
                             // Each optional series is copied only when its SeriesOrder flag is 1.
                             // The A to L flags map to fixed curve groups per kind, so the three
@@ -571,7 +571,7 @@ namespace ChaDiModi
                             Array.Copy(CurveGroup01[ActiveRow]![z33], CurveGroup01[SelectedGroup]![z30], CurveGroup01[ActiveRow]![z33]!.Length);
                             z30++;z33++;
                         }
-                        else if (CycleIndexSets[ActiveRow]![z28] == 1)
+                        else if (CycleKinds[ActiveRow]![z28] == 1)
                         {
                             if (SeriesOrderA[SelectedGroup] == 1)
                             {
@@ -612,7 +612,7 @@ namespace ChaDiModi
                             Array.Copy(CurveGroup02[ActiveRow]![z36], CurveGroup02[SelectedGroup]![z31], CurveGroup02[ActiveRow]![z36]!.Length);
                             z31++; z36++;
                         }
-                        else if (CycleIndexSets[ActiveRow]![z28] == 2)
+                        else if (CycleKinds[ActiveRow]![z28] == 2)
                         {
                             if (SeriesOrderA[SelectedGroup] == 1)
                             {
@@ -654,7 +654,7 @@ namespace ChaDiModi
                             z32++;z39++;
                         }
                     }
-                    else if (z28 == ChargeCycles)
+                    else if (z28 == FirstStep)
                     {
                         if (cycle_test == ResourceStrings.GetString(35609))
                         {
@@ -673,14 +673,14 @@ namespace ChaDiModi
                                 // cleared in this method, so it also affects later merges.
                                 if (CurveGroup10[ActiveRow]![z33 + 1]![0] > CurveGroup10[ActiveRow]![z33]![CurveGroup10[ActiveRow]![z33]!.Length - 1] * CapacityFactorLimit)
                                 {
-                                    ChartWidth = 1;
+                                    CapacityCurveCumulative = 1;
                                 }
                                 // When no jump is found, the second curve continues from where the
                                 // first one ended. Example: the first curve ends at 1200 and the
                                 // second runs 0, 5, 10; the merged tail becomes 1200, 1205, 1210.
                                 // This is the same choice that made the capacity step above add
                                 // the two values together.
-                                if (ChartWidth == 0)
+                                if (CapacityCurveCumulative == 0)
                                 {
                                     for (int shift_a = CurveGroup10[ActiveRow]![z33]!.Length; shift_a < CurveGroup10[SelectedGroup]![z30]!.Length; shift_a++)
                                     {
@@ -688,7 +688,7 @@ namespace ChaDiModi
                                     }
                                 }
                             }
-                            // Series B uses ChartHeight the same way series A uses ChartWidth. The
+                            // Series B uses EnergyCurveCumulative the same way series A uses CapacityCurveCumulative. The
                             // energy values in the capacity step are summed or replaced according
                             // to this flag.
                             if (SeriesOrderB[SelectedGroup] == 1)
@@ -697,9 +697,9 @@ namespace ChaDiModi
                                 Array.Copy(CurveGroup13[ActiveRow]![z33 + 1], 0, CurveGroup13[SelectedGroup]![z30], CurveGroup13[ActiveRow]![z33]!.Length, CurveGroup13[ActiveRow]![z33 + 1]!.Length);
                                 if (CurveGroup13[ActiveRow]![z33 + 1]![0] > CurveGroup13[ActiveRow]![z33]![CurveGroup13[ActiveRow]![z33]!.Length - 1] * CapacityFactorLimit)
                                 {
-                                    ChartHeight = 1;
+                                    EnergyCurveCumulative = 1;
                                 }
-                                if (ChartHeight == 0)
+                                if (EnergyCurveCumulative == 0)
                                 {
                                     for (int shift_a = CurveGroup13[ActiveRow]![z33]!.Length; shift_a < CurveGroup13[SelectedGroup]![z30]!.Length; shift_a++)
                                     {
@@ -870,17 +870,17 @@ namespace ChaDiModi
                         else if (cycle_test == ResourceStrings.GetString(35616))
                         {
                             // Merging two discharges follows the charge-pair logic. It uses the
-                            // same CapacityFactorLimit test, and the same ChartWidth and
-                            // ChartHeight flags, for series A and B.
+                            // same CapacityFactorLimit test, and the same CapacityCurveCumulative and
+                            // EnergyCurveCumulative flags, for series A and B.
                             if (SeriesOrderA[SelectedGroup] == 1)
                             {
                                 Array.Copy(CurveGroup11[ActiveRow]![z36], CurveGroup11[SelectedGroup]![z31], CurveGroup11[ActiveRow]![z36]!.Length);
                                 Array.Copy(CurveGroup11[ActiveRow]![z36 + 1], 0, CurveGroup11[SelectedGroup]![z31], CurveGroup11[ActiveRow]![z36]!.Length, CurveGroup11[ActiveRow]![z36 + 1]!.Length);
                                 if (CurveGroup11[ActiveRow]![z36 + 1]![0] > CurveGroup11[ActiveRow]![z36]![CurveGroup11[ActiveRow]![z36]!.Length - 1] * CapacityFactorLimit)
                                 {
-                                    ChartWidth = 1;
+                                    CapacityCurveCumulative = 1;
                                 }
-                                if (ChartWidth == 0)
+                                if (CapacityCurveCumulative == 0)
                                 {
                                     for (int shift_a = CurveGroup11[ActiveRow]![z36]!.Length; shift_a < CurveGroup11[SelectedGroup]![z31]!.Length; shift_a++)
                                     {
@@ -894,9 +894,9 @@ namespace ChaDiModi
                                 Array.Copy(CurveGroup14[ActiveRow]![z36 + 1], 0, CurveGroup14[SelectedGroup]![z31], CurveGroup14[ActiveRow]![z36]!.Length, CurveGroup14[ActiveRow]![z36 + 1]!.Length);
                                 if (CurveGroup14[ActiveRow]![z36 + 1]![0] > CurveGroup14[ActiveRow]![z36]![CurveGroup14[ActiveRow]![z36]!.Length - 1] * CapacityFactorLimit)
                                 {
-                                    ChartHeight = 1;
+                                    EnergyCurveCumulative = 1;
                                 }
-                                if (ChartHeight == 0)
+                                if (EnergyCurveCumulative == 0)
                                 {
                                     for (int shift_a = CurveGroup14[ActiveRow]![z36]!.Length; shift_a < CurveGroup14[SelectedGroup]![z31]!.Length; shift_a++)
                                     {
@@ -1110,51 +1110,51 @@ namespace ChaDiModi
             // Second and final maximum search. Unlike the first one, it stores the position in the
             // full merged kind list (after_delete), not the per-kind index. It resets all eight
             // values first, so nothing is left over from the first search.
-            SeriesRateA[SelectedGroup] = 0;
-            SeriesRateC[SelectedGroup] = 0;
-            SeriesRateB[SelectedGroup] = 0;
-            SeriesRateD[SelectedGroup] = 0;
-            CycleKindsA[SelectedGroup] = 0;
-            CycleKindsB[SelectedGroup] = 0;
-            CycleKindsC[SelectedGroup] = 0;
-            CycleKindsD[SelectedGroup] = 0;
+            MaxChargeCapacity[SelectedGroup] = 0;
+            MaxChargeEnergy[SelectedGroup] = 0;
+            MaxDischargeCapacity[SelectedGroup] = 0;
+            MaxDischargeEnergy[SelectedGroup] = 0;
+            MaxChargeCapacityCycle[SelectedGroup] = 0;
+            MaxDischargeCapacityCycle[SelectedGroup] = 0;
+            MaxChargeEnergyCycle[SelectedGroup] = 0;
+            MaxDischargeEnergyCycle[SelectedGroup] = 0;
             int after_delete = 0;
             int ch_1 = 0;
             int dis_1 = 0;
             // ch_1 and dis_1 count charge and discharge entries in the new list, to index the
             // per-kind capacity arrays. Rest entries advance neither counter.
-            for (; after_delete < CycleIndexSets[SelectedGroup]!.Length; after_delete++)
+            for (; after_delete < CycleKinds[SelectedGroup]!.Length; after_delete++)
             {
-                if (CycleIndexSets[SelectedGroup]![after_delete] == 0)
+                if (CycleKinds[SelectedGroup]![after_delete] == 0)
                 {
                     // The mAh maxima are tracked only when SeriesOrderA is 1, and the Wh maxima
                     // only when SeriesOrderB is 1. With a flag off, its rate stays 0 and its
                     // position stays 0. The comparison is strict, so ties keep the earliest cycle.
-                    if (SeriesOrderA[SelectedGroup] == 1 && Cycle_charge_mAh[SelectedGroup]![ch_1] > SeriesRateA[SelectedGroup])
+                    if (SeriesOrderA[SelectedGroup] == 1 && Cycle_charge_mAh[SelectedGroup]![ch_1] > MaxChargeCapacity[SelectedGroup])
                     {
-                        SeriesRateA[SelectedGroup] = Cycle_charge_mAh[SelectedGroup]![ch_1];
-                        CycleKindsA[SelectedGroup] = after_delete;
+                        MaxChargeCapacity[SelectedGroup] = Cycle_charge_mAh[SelectedGroup]![ch_1];
+                        MaxChargeCapacityCycle[SelectedGroup] = after_delete;
 
                     }
-                    if (SeriesOrderB[SelectedGroup] == 1 && Cycle_charge_Wh[SelectedGroup]![ch_1] > SeriesRateC[SelectedGroup])
+                    if (SeriesOrderB[SelectedGroup] == 1 && Cycle_charge_Wh[SelectedGroup]![ch_1] > MaxChargeEnergy[SelectedGroup])
                     {
-                        SeriesRateC[SelectedGroup] = Cycle_charge_Wh[SelectedGroup]![ch_1];
-                        CycleKindsC[SelectedGroup] = after_delete;
+                        MaxChargeEnergy[SelectedGroup] = Cycle_charge_Wh[SelectedGroup]![ch_1];
+                        MaxChargeEnergyCycle[SelectedGroup] = after_delete;
 
                     }
                     ch_1++;
                 }
-                if (CycleIndexSets[SelectedGroup]![after_delete] == 1)
+                if (CycleKinds[SelectedGroup]![after_delete] == 1)
                 {
-                    if (SeriesOrderA[SelectedGroup] == 1 && Cycle_discharge_mAh[SelectedGroup]![dis_1] > SeriesRateB[SelectedGroup])
+                    if (SeriesOrderA[SelectedGroup] == 1 && Cycle_discharge_mAh[SelectedGroup]![dis_1] > MaxDischargeCapacity[SelectedGroup])
                     {
-                        SeriesRateB[SelectedGroup] = Cycle_discharge_mAh[SelectedGroup]![dis_1];
-                        CycleKindsB[SelectedGroup] = after_delete;
+                        MaxDischargeCapacity[SelectedGroup] = Cycle_discharge_mAh[SelectedGroup]![dis_1];
+                        MaxDischargeCapacityCycle[SelectedGroup] = after_delete;
                     }
-                    if (SeriesOrderB[SelectedGroup] == 1 && Cycle_discharge_Wh[SelectedGroup]![dis_1] > SeriesRateD[SelectedGroup])
+                    if (SeriesOrderB[SelectedGroup] == 1 && Cycle_discharge_Wh[SelectedGroup]![dis_1] > MaxDischargeEnergy[SelectedGroup])
                     {
-                        SeriesRateD[SelectedGroup] = Cycle_discharge_Wh[SelectedGroup]![dis_1];
-                        CycleKindsD[SelectedGroup] = after_delete;
+                        MaxDischargeEnergy[SelectedGroup] = Cycle_discharge_Wh[SelectedGroup]![dis_1];
+                        MaxDischargeEnergyCycle[SelectedGroup] = after_delete;
                     }
                     dis_1++;
                 }

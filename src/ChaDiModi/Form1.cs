@@ -25,21 +25,21 @@ namespace ChaDiModi
 
         private string SourceFilePath;
 
-        private string SourceFileName;
+        private string FirstFilePath;
 
-        private string ExportFilePath;
+        private string SecondFilePath;
 
         private int IsApplying;
 
-        private int ChargeCycles;
+        private int FirstStep;
 
-        private int DischargeCycles;
+        private int SecondStep;
 
         private string SheetName;
 
-        private int ChartWidth;
+        private int CapacityCurveCumulative;
 
-        private int ChartHeight;
+        private int EnergyCurveCumulative;
 
         private double CapacityFactor = 0.9;
 
@@ -105,13 +105,13 @@ namespace ChaDiModi
 
         private int[] SeriesOrderK = new int[4];
 
-        private double[] SeriesRateA = new double[4];
+        private double[] MaxChargeCapacity = new double[4];
 
-        private double[] SeriesRateB = new double[4];
+        private double[] MaxDischargeCapacity = new double[4];
 
-        private double[] SeriesRateC = new double[4];
+        private double[] MaxChargeEnergy = new double[4];
 
-        private double[] SeriesRateD = new double[4];
+        private double[] MaxDischargeEnergy = new double[4];
 
         public double[][] Cycle_charge_mAh = new double[4][];
 
@@ -125,25 +125,25 @@ namespace ChaDiModi
 
         private string HeaderTitle = "(대기)";
 
-        private int[][] CycleIndexSets = new int[4][];
+        private int[][] CycleKinds = new int[4][];
 
         private int[] CycleCountsA = new int[4];
 
         private int[] CycleCountsB = new int[4];
 
-        private int[][] CycleIndexSetsB = new int[4][];
+        private int[][] ChargePointCounts = new int[4][];
 
-        private int[][] CycleIndexSetsC = new int[4][];
+        private int[][] DischargePointCounts = new int[4][];
 
-        private int[][] CycleIndexSetsD = new int[4][];
+        private int[][] RestPointCounts = new int[4][];
 
-        private int[] CycleKindsA = new int[4];
+        private int[] MaxChargeCapacityCycle = new int[4];
 
-        private int[] CycleKindsB = new int[4];
+        private int[] MaxDischargeCapacityCycle = new int[4];
 
-        private int[] CycleKindsC = new int[4];
+        private int[] MaxChargeEnergyCycle = new int[4];
 
-        private int[] CycleKindsD = new int[4];
+        private int[] MaxDischargeEnergyCycle = new int[4];
 
         private double[][][] CurveGroup01 = new double[4][][];
 
@@ -627,7 +627,7 @@ namespace ChaDiModi
             grid.Rows.Clear();
             // With an empty index set the table stays cleared: RowCount cannot be set to 0 while
             // the grid lets users add rows, and no column would be created for Columns[0].
-            if (CycleIndexSets[channel].Length == 0)
+            if (CycleKinds[channel].Length == 0)
             {
                 return;
             }
@@ -635,11 +635,11 @@ namespace ChaDiModi
             // zero then makes DataGridView add one text column automatically, and the Columns[0]
             // lines below rely on it. Adding "Info" before this line would shift which column
             // index 0 refers to.
-            grid.RowCount = CycleIndexSets[channel].Length;
+            grid.RowCount = CycleKinds[channel].Length;
 
             // 사이클 파일 열
             grid.Columns[0].HeaderText = "사이클 수";
-            for (int i = 0; i < CycleIndexSets[channel].Length; i++)
+            for (int i = 0; i < CycleKinds[channel].Length; i++)
             {
                 grid.Rows[i].Cells[0].Value = i;
             }
@@ -650,19 +650,19 @@ namespace ChaDiModi
             // on. A kind code other than 0 to 2 leaves the Info cell empty and advances no
             // counter.
             int row = 0, chargeNo = 1, dischargeNo = 1, wzrNo = 1;
-            for (; row < CycleIndexSets[channel].Length; row++)
+            for (; row < CycleKinds[channel].Length; row++)
             {
-                if (CycleIndexSets[channel][row] == 0)
+                if (CycleKinds[channel][row] == 0)
                 {
                     grid.Rows[row].Cells["Info"].Value = "충전-" + chargeNo.ToString();
                     chargeNo++;
                 }
-                else if (CycleIndexSets[channel][row] == 1)
+                else if (CycleKinds[channel][row] == 1)
                 {
                     grid.Rows[row].Cells["Info"].Value = "방전-" + dischargeNo.ToString();
                     dischargeNo++;
                 }
-                else if (CycleIndexSets[channel][row] == 2)
+                else if (CycleKinds[channel][row] == 2)
                 {
                     grid.Rows[row].Cells["Info"].Value = "WZR-" + wzrNo.ToString();
                     wzrNo++;
@@ -682,9 +682,9 @@ namespace ChaDiModi
             int cycle_charge_count = 0, cycle_discharge_count = 0, cycle_wzr_count = 0;
             if (ShowsCapacity())
             {
-                for (int i = 0; i < CycleIndexSets[channel].Length; i++)
+                for (int i = 0; i < CycleKinds[channel].Length; i++)
                 {
-                    if (CycleIndexSets[channel][i] == 0)
+                    if (CycleKinds[channel][i] == 0)
                     {
                         // The charge and discharge counters advance separately. The n-th charge
                         // row reads element n of the channel's charge array, so each array must
@@ -692,12 +692,12 @@ namespace ChaDiModi
                         grid.Rows[i].Cells["Electricity_Unit"].Value = (Cycle_charge_mAh[channel][cycle_charge_count]) / data;
                         cycle_charge_count++;
                     }
-                    else if (CycleIndexSets[channel][i] == 1)
+                    else if (CycleKinds[channel][i] == 1)
                     {
                         grid.Rows[i].Cells["Electricity_Unit"].Value = Cycle_discharge_mAh[channel][cycle_discharge_count] / data;
                         cycle_discharge_count++;
                     }
-                    else if (CycleIndexSets[channel][i] == 2)
+                    else if (CycleKinds[channel][i] == 2)
                     {
                         // WZR rows always show 0 and read no value array. Their counter only
                         // tracks how many there are.
@@ -708,19 +708,19 @@ namespace ChaDiModi
             }
             else
             {
-                for (int i = 0; i < CycleIndexSets[channel].Length; i++)
+                for (int i = 0; i < CycleKinds[channel].Length; i++)
                 {
-                    if (CycleIndexSets[channel][i] == 0)
+                    if (CycleKinds[channel][i] == 0)
                     {
                         grid.Rows[i].Cells["Electricity_Unit"].Value = (Cycle_charge_Wh[channel][cycle_charge_count]) / data;
                         cycle_charge_count++;
                     }
-                    else if (CycleIndexSets[channel][i] == 1)
+                    else if (CycleKinds[channel][i] == 1)
                     {
                         grid.Rows[i].Cells["Electricity_Unit"].Value = Cycle_discharge_Wh[channel][cycle_discharge_count] / data;
                         cycle_discharge_count++;
                     }
-                    else if (CycleIndexSets[channel][i] == 2)
+                    else if (CycleKinds[channel][i] == 2)
                     {
                         grid.Rows[i].Cells["Electricity_Unit"].Value = 0;
                         cycle_wzr_count++;
@@ -1070,14 +1070,14 @@ namespace ChaDiModi
             double[] dischargeValues = ShowsCapacity() ? Cycle_discharge_mAh[channel] : Cycle_discharge_Wh[channel];
             List<double> chargeSteps = new List<double>(), chargeData = new List<double>();
             List<double> dischargeSteps = new List<double>(), dischargeData = new List<double>();
-            for (int i = 0; i < CycleIndexSets[channel].Length; i++)
+            for (int i = 0; i < CycleKinds[channel].Length; i++)
             {
-                if (CycleIndexSets[channel][i] == 0)
+                if (CycleKinds[channel][i] == 0)
                 {
                     chargeData.Add(chargeValues[chargeSteps.Count] / data);
                     chargeSteps.Add(i);
                 }
-                else if (CycleIndexSets[channel][i] == 1)
+                else if (CycleKinds[channel][i] == 1)
                 {
                     dischargeData.Add(dischargeValues[dischargeSteps.Count] / data);
                     dischargeSteps.Add(i);
