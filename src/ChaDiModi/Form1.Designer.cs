@@ -156,14 +156,14 @@ namespace ChaDiModi
             RadioButton26 = new RadioButton();
             GroupBResultBox = new TextBox();
             GroupBModeThreeRadio = new RadioButton();
-            GroupBSecondaryBox = new TextBox();
+            GroupBPrimaryBox = new TextBox();
             GroupBModeFourRadio = new RadioButton();
             GroupBAreaBox = new TextBox();
             GroupBModeOneRadio = new RadioButton();
             GroupBMidBox = new TextBox();
             Label38 = new Label();
             Label39 = new Label();
-            GroupBPrimaryBox = new TextBox();
+            GroupBSecondaryBox = new TextBox();
             GroupBEndBox = new TextBox();
             Label40 = new Label();
             Label41 = new Label();
@@ -1704,13 +1704,13 @@ namespace ChaDiModi
             GroupBModeThreeRadio.UseVisualStyleBackColor = true;
             GroupBModeThreeRadio.CheckedChanged += UpdateGroupBFields;
             // 
-            // GroupBSecondaryBox
+            // GroupBPrimaryBox
             // 
-            GroupBSecondaryBox.Location = new Point(157, 113);
-            GroupBSecondaryBox.Name = ResourceStrings.GetString(41934);
-            GroupBSecondaryBox.Size = new Size(73, 27);
-            GroupBSecondaryBox.TabIndex = 20;
-            GroupBSecondaryBox.KeyPress += FilterDecimalKeys;
+            GroupBPrimaryBox.Location = new Point(157, 113);
+            GroupBPrimaryBox.Name = ResourceStrings.GetString(41934);
+            GroupBPrimaryBox.Size = new Size(73, 27);
+            GroupBPrimaryBox.TabIndex = 20;
+            GroupBPrimaryBox.KeyPress += FilterDecimalKeys;
             // 
             // GroupBModeFourRadio
             // 
@@ -1774,14 +1774,14 @@ namespace ChaDiModi
             Label39.TabIndex = 96;
             Label39.Text = ResourceStrings.GetString(39863);
             // 
-            // GroupBPrimaryBox
+            // GroupBSecondaryBox
             // 
-            GroupBPrimaryBox.Location = new Point(65, 30);
-            GroupBPrimaryBox.Name = ResourceStrings.GetString(41809);
-            GroupBPrimaryBox.Size = new Size(73, 27);
-            GroupBPrimaryBox.TabIndex = 14;
-            GroupBPrimaryBox.TextChanged += CalculateGroupBArea;
-            GroupBPrimaryBox.KeyPress += FilterDecimalKeys;
+            GroupBSecondaryBox.Location = new Point(65, 30);
+            GroupBSecondaryBox.Name = ResourceStrings.GetString(41809);
+            GroupBSecondaryBox.Size = new Size(73, 27);
+            GroupBSecondaryBox.TabIndex = 14;
+            GroupBSecondaryBox.TextChanged += CalculateGroupBArea;
+            GroupBSecondaryBox.KeyPress += FilterDecimalKeys;
             // 
             // GroupBEndBox
             // 
@@ -2551,8 +2551,8 @@ namespace ChaDiModi
             GroupBox12.Controls.Add(Label41);
             GroupBox12.Controls.Add(Label40);
             GroupBox12.Controls.Add(GroupBEndBox);
-            GroupBox12.Controls.Add(GroupBPrimaryBox);
             GroupBox12.Controls.Add(GroupBSecondaryBox);
+            GroupBox12.Controls.Add(GroupBPrimaryBox);
             GroupBox12.Controls.Add(Label39);
             GroupBox12.Controls.Add(Label38);
             GroupBox12.Controls.Add(GroupBModeFourRadio);

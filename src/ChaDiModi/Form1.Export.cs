@@ -584,32 +584,9 @@ namespace ChaDiModi
                         MYF2.WriteLine(ResourceStrings.GetString(37813));
                     }
 
-                    // On this panel the primary and secondary boxes swap roles relative to the
-                    // first panel. Modes one and two print the secondary box, and mode three
-                    // prints the primary box.
+                    // As on the first panel, modes one and two print the primary box, and mode three
+                    // prints the secondary box.
                     if (GroupBModeOneRadio.Checked == true)
-                    {
-                        if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
-                        {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
-                        }
-                        else
-                        {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBSecondaryBox.Text + ResourceStrings.GetString(37724));
-                        }
-                    }
-                    else if (GroupBModeTwoRadio.Checked == true)
-                    {
-                        if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
-                        {
-                            MYF2.WriteLine(ResourceStrings.GetString(37735));
-                        }
-                        else
-                        {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBSecondaryBox.Text + ResourceStrings.GetString(37746));
-                        }
-                    }
-                    else if (GroupBModeThreeRadio.Checked == true)
                     {
                         if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
                         {
@@ -617,7 +594,29 @@ namespace ChaDiModi
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBAreaBox.Text + ResourceStrings.GetString(37758) + GroupBPrimaryBox.Text);
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBPrimaryBox.Text + ResourceStrings.GetString(37724));
+                        }
+                    }
+                    else if (GroupBModeTwoRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37735));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBPrimaryBox.Text + ResourceStrings.GetString(37746));
+                        }
+                    }
+                    else if (GroupBModeThreeRadio.Checked == true)
+                    {
+                        if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                        }
+                        else
+                        {
+                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBAreaBox.Text + ResourceStrings.GetString(37758) + GroupBSecondaryBox.Text);
                         }
                     }
                     else if (GroupBModeFourRadio.Checked == true)

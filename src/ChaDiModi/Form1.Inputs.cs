@@ -96,7 +96,7 @@ namespace ChaDiModi
       // 用于当我清空前二个表格中任一表格之后的操作
 
       // 先判断前一个表格是否为空，是则清空对应的运算结果
-      if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
+      if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
       {
         // Group B's area source is the primary box, which is the reverse of group A, matching
         // which box each group enables for its area mode.
@@ -115,10 +115,10 @@ namespace ChaDiModi
       if (GroupBModeOneRadio.Checked)
       {
         // 第一个工况是静止周期
-        GroupBSecondaryBox.Enabled = true;
+        GroupBPrimaryBox.Enabled = true;
         // Modes one and two in group B use the secondary box, the opposite of group A, which uses
         // the primary box for these modes.
-        GroupBPrimaryBox.Enabled = false;
+        GroupBSecondaryBox.Enabled = false;
         GroupBStartBox.Enabled = false;
         GroupBMidBox.Enabled = false;
         GroupBEndBox.Enabled = false;
@@ -128,8 +128,8 @@ namespace ChaDiModi
       if (GroupBModeTwoRadio.Checked)
       {
         // 第二个工况是钝化周期
-        GroupBSecondaryBox.Enabled = true;
-        GroupBPrimaryBox.Enabled = false;
+        GroupBPrimaryBox.Enabled = true;
+        GroupBSecondaryBox.Enabled = false;
         GroupBStartBox.Enabled = false;
         GroupBMidBox.Enabled = false;
         GroupBEndBox.Enabled = false;
@@ -139,9 +139,9 @@ namespace ChaDiModi
       if (GroupBModeThreeRadio.Checked)
       {
         // 第三个工况是普通充放电-C-rate
-        GroupBSecondaryBox.Enabled = false;
+        GroupBPrimaryBox.Enabled = false;
         // Mode three enables the primary box, which also drives CalculateGroupBArea.
-        GroupBPrimaryBox.Enabled = true;
+        GroupBSecondaryBox.Enabled = true;
         GroupBStartBox.Enabled = false;
         GroupBMidBox.Enabled = false;
         GroupBEndBox.Enabled = false;
@@ -151,8 +151,8 @@ namespace ChaDiModi
       if (GroupBModeFourRadio.Checked)
       {
         // 第四个工况是普通充放电-SOC
-        GroupBSecondaryBox.Enabled = false;
         GroupBPrimaryBox.Enabled = false;
+        GroupBSecondaryBox.Enabled = false;
         GroupBStartBox.Enabled = true;
         GroupBMidBox.Enabled = true;
         GroupBEndBox.Enabled = true;
@@ -186,7 +186,7 @@ namespace ChaDiModi
     // ReSharper disable once UnusedMethodReturnValue.Local
     private void CalculateGroupBArea(object sender, EventArgs e)
     {
-      if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
+      if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
       {
         GroupBAreaBox.Clear();
         return;
@@ -194,10 +194,9 @@ namespace ChaDiModi
 
       try
       {
-        // Same (d/2)²·π/100 formula as group A, but it reads GroupBPrimaryBox, the box that is
-        // enabled in mode three here. In group A the diameter comes from the secondary box
-        // instead.
-        double T = Double.Parse(GroupBPrimaryBox.Text) / 2 * Double.Parse(GroupBPrimaryBox.Text) / 2 * Math.PI / 100;
+        // Same (d/2)²·π/100 formula as group A, from the secondary box, the box that is enabled
+        // in mode three.
+        double T = Double.Parse(GroupBSecondaryBox.Text) / 2 * Double.Parse(GroupBSecondaryBox.Text) / 2 * Math.PI / 100;
         GroupBAreaBox.Text = $@"{T}";
       }
       catch (FormatException)
@@ -676,9 +675,9 @@ namespace ChaDiModi
         // 第三个工况是普通充放电-C-rate
         try
         {
-          if (!string.IsNullOrEmpty(GroupBPrimaryBox.Text))
+          if (!string.IsNullOrEmpty(GroupBSecondaryBox.Text))
           {
-            Double.Parse(GroupBPrimaryBox.Text);
+            Double.Parse(GroupBSecondaryBox.Text);
           }
         }
         catch (FormatException)
@@ -720,9 +719,9 @@ namespace ChaDiModi
         // 简单三工况
         try
         {
-          if (!string.IsNullOrEmpty(GroupBSecondaryBox.Text))
+          if (!string.IsNullOrEmpty(GroupBPrimaryBox.Text))
           {
-            Double.Parse(GroupBSecondaryBox.Text);
+            Double.Parse(GroupBPrimaryBox.Text);
           }
         }
         catch (FormatException)

@@ -749,7 +749,7 @@ public partial class Form1 : Form
 					{
 						if (fields.Length == 3)
 						{
-							GroupBSecondaryBox.Text = fields[1];
+							GroupBPrimaryBox.Text = fields[1];
 							if (fields[2] == ResourceStrings.GetString(43038))
 							{
 								GroupBModeOneRadio.Checked = true;
@@ -762,7 +762,7 @@ public partial class Form1 : Form
 						else if (fields.Length == 5)
 						{
 							GroupBModeThreeRadio.Checked = true;
-							GroupBPrimaryBox.Text = fields[4];
+							GroupBSecondaryBox.Text = fields[4];
 							GroupBAreaBox.Text = fields[1];
 						}
 						else if (fields.Length == 7)

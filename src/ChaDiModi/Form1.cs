@@ -335,14 +335,14 @@ namespace ChaDiModi
         private System.Windows.Forms.RadioButton RadioButton26;
         private System.Windows.Forms.TextBox GroupBResultBox;
         private System.Windows.Forms.RadioButton GroupBModeThreeRadio;
-        private System.Windows.Forms.TextBox GroupBSecondaryBox;
+        private System.Windows.Forms.TextBox GroupBPrimaryBox;
         private System.Windows.Forms.RadioButton GroupBModeFourRadio;
         private System.Windows.Forms.TextBox GroupBAreaBox;
         private System.Windows.Forms.RadioButton GroupBModeOneRadio;
         private System.Windows.Forms.TextBox GroupBMidBox;
         private System.Windows.Forms.Label Label38;
         private System.Windows.Forms.Label Label39;
-        private System.Windows.Forms.TextBox GroupBPrimaryBox;
+        private System.Windows.Forms.TextBox GroupBSecondaryBox;
         private System.Windows.Forms.TextBox GroupBEndBox;
         private System.Windows.Forms.Label Label40;
         private System.Windows.Forms.Label Label41;
@@ -1021,7 +1021,7 @@ namespace ChaDiModi
                 {
                     try
                     {
-                        if (!String.IsNullOrEmpty(GroupBSecondaryBox.Text)) { data = double.Parse(GroupBSecondaryBox.Text); }
+                        if (!String.IsNullOrEmpty(GroupBPrimaryBox.Text)) { data = double.Parse(GroupBPrimaryBox.Text); }
                     }
                     catch (FormatException)
                     {
@@ -1032,7 +1032,7 @@ namespace ChaDiModi
                 {
                     try
                     {
-                        if (!String.IsNullOrEmpty(GroupBSecondaryBox.Text)) { data = double.Parse(GroupBSecondaryBox.Text) * 100 * 100; }
+                        if (!String.IsNullOrEmpty(GroupBPrimaryBox.Text)) { data = double.Parse(GroupBPrimaryBox.Text) * 100 * 100; }
                     }
                     catch (FormatException)
                     {
