@@ -43,167 +43,167 @@ namespace ChaDiModi
 
         private double CapacityFactor = 0.9;
 
-        private string[] SeriesNames = new string[4];
+        private string[] SeriesNames = new string[SeriesSlots];
 
-        private string[] SeriesUnits = new string[4];
+        private string[] SeriesUnits = new string[SeriesSlots];
 
-        private string[] CycleLabels = new string[4];
+        private string[] CycleLabels = new string[SeriesSlots];
 
-        private double[] SeriesAverageA = new double[4];
+        private double[] SeriesAverageA = new double[SeriesSlots];
 
-        private double[] SeriesAverageB = new double[4];
+        private double[] SeriesAverageB = new double[SeriesSlots];
 
-        private double[] SeriesAverageC = new double[4];
+        private double[] SeriesAverageC = new double[SeriesSlots];
 
-        private double[] SeriesAverageD = new double[4];
+        private double[] SeriesAverageD = new double[SeriesSlots];
 
-        private double[] SeriesAverageE = new double[4];
+        private double[] SeriesAverageE = new double[SeriesSlots];
 
-        private int[] SeriesFlagsA = new int[4];
+        private int[] SeriesFlagsA = new int[SeriesSlots];
 
-        private string[] SeriesTagsA = new string[4];
+        private string[] SeriesTagsA = new string[SeriesSlots];
 
-        private string[] SeriesTagsB = new string[4];
+        private string[] SeriesTagsB = new string[SeriesSlots];
 
-        private string[] SeriesTagsC = new string[4];
+        private string[] SeriesTagsC = new string[SeriesSlots];
 
-        private string[] SeriesTagsD = new string[4];
+        private string[] SeriesTagsD = new string[SeriesSlots];
 
-        private string[] SeriesTagsE = new string[4];
+        private string[] SeriesTagsE = new string[SeriesSlots];
 
-        private string[] SeriesTagsF = new string[4];
+        private string[] SeriesTagsF = new string[SeriesSlots];
 
-        private int[] SeriesOrderA = new int[4];
+        private int[] SeriesOrderA = new int[SeriesSlots];
 
-        private int[] SeriesOrderB = new int[4];
+        private int[] SeriesOrderB = new int[SeriesSlots];
 
-        private int[] SeriesOrderC = new int[4];
+        private int[] SeriesOrderC = new int[SeriesSlots];
 
-        private int[] SeriesOrderD = new int[4];
+        private int[] SeriesOrderD = new int[SeriesSlots];
 
-        private int[] SeriesOrderE = new int[4];
+        private int[] SeriesOrderE = new int[SeriesSlots];
 
-        public int[] Max_cycle_N = new int[4];
+        public int[] Max_cycle_N = new int[SeriesSlots];
 
-        public int[] Max_cycle_wzr_N = new int[4];
+        public int[] Max_cycle_wzr_N = new int[SeriesSlots];
 
-        public int[] Max_charge_cycle_N = new int[4];
+        public int[] Max_charge_cycle_N = new int[SeriesSlots];
 
-        public int[] Max_discharge_cycle_N = new int[4];
+        public int[] Max_discharge_cycle_N = new int[SeriesSlots];
 
-        public int[] Max_rest_cycle_N = new int[4];
+        public int[] Max_rest_cycle_N = new int[SeriesSlots];
 
-        private int[] SeriesOrderF = new int[4];
+        private int[] SeriesOrderF = new int[SeriesSlots];
 
-        private int[] SeriesOrderG = new int[4];
+        private int[] SeriesOrderG = new int[SeriesSlots];
 
-        private int[] SeriesOrderH = new int[4];
+        private int[] SeriesOrderH = new int[SeriesSlots];
 
-        private int[] SeriesOrderI = new int[4];
+        private int[] SeriesOrderI = new int[SeriesSlots];
 
-        private int[] SeriesOrderJ = new int[4];
+        private int[] SeriesOrderJ = new int[SeriesSlots];
 
-        private int[] SeriesOrderK = new int[4];
+        private int[] SeriesOrderK = new int[SeriesSlots];
 
-        private double[] MaxChargeCapacity = new double[4];
+        private double[] MaxChargeCapacity = new double[SeriesSlots];
 
-        private double[] MaxDischargeCapacity = new double[4];
+        private double[] MaxDischargeCapacity = new double[SeriesSlots];
 
-        private double[] MaxChargeEnergy = new double[4];
+        private double[] MaxChargeEnergy = new double[SeriesSlots];
 
-        private double[] MaxDischargeEnergy = new double[4];
+        private double[] MaxDischargeEnergy = new double[SeriesSlots];
 
-        public double[][] Cycle_charge_mAh = new double[4][];
+        public double[][] Cycle_charge_mAh = new double[SeriesSlots][];
 
-        public double[][] Cycle_discharge_mAh = new double[4][];
+        public double[][] Cycle_discharge_mAh = new double[SeriesSlots][];
 
-        public double[][] Cycle_charge_Wh = new double[4][];
+        public double[][] Cycle_charge_Wh = new double[SeriesSlots][];
 
-        public double[][] Cycle_discharge_Wh = new double[4][];
+        public double[][] Cycle_discharge_Wh = new double[SeriesSlots][];
 
-        private int[] SeriesOrderL = new int[4];
+        private int[] SeriesOrderL = new int[SeriesSlots];
 
         private string HeaderTitle = "(대기)";
 
-        private int[][] CycleKinds = new int[4][];
+        private int[][] CycleKinds = new int[SeriesSlots][];
 
-        private int[] CycleCountsA = new int[4];
+        private int[] CycleCountsA = new int[SeriesSlots];
 
-        private int[] CycleCountsB = new int[4];
+        private int[] CycleCountsB = new int[SeriesSlots];
 
-        private int[][] ChargePointCounts = new int[4][];
+        private int[][] ChargePointCounts = new int[SeriesSlots][];
 
-        private int[][] DischargePointCounts = new int[4][];
+        private int[][] DischargePointCounts = new int[SeriesSlots][];
 
-        private int[][] RestPointCounts = new int[4][];
+        private int[][] RestPointCounts = new int[SeriesSlots][];
 
-        private int[] MaxChargeCapacityCycle = new int[4];
+        private int[] MaxChargeCapacityCycle = new int[SeriesSlots];
 
-        private int[] MaxDischargeCapacityCycle = new int[4];
+        private int[] MaxDischargeCapacityCycle = new int[SeriesSlots];
 
-        private int[] MaxChargeEnergyCycle = new int[4];
+        private int[] MaxChargeEnergyCycle = new int[SeriesSlots];
 
-        private int[] MaxDischargeEnergyCycle = new int[4];
+        private int[] MaxDischargeEnergyCycle = new int[SeriesSlots];
 
-        private double[][][] CurveGroup01 = new double[4][][];
+        private double[][][] CurveGroup01 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup02 = new double[4][][];
+        private double[][][] CurveGroup02 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup03 = new double[4][][];
+        private double[][][] CurveGroup03 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup04 = new double[4][][];
+        private double[][][] CurveGroup04 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup05 = new double[4][][];
+        private double[][][] CurveGroup05 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup06 = new double[4][][];
+        private double[][][] CurveGroup06 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup07 = new double[4][][];
+        private double[][][] CurveGroup07 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup08 = new double[4][][];
+        private double[][][] CurveGroup08 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup09 = new double[4][][];
+        private double[][][] CurveGroup09 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup10 = new double[4][][];
+        private double[][][] CurveGroup10 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup11 = new double[4][][];
+        private double[][][] CurveGroup11 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup12 = new double[4][][];
+        private double[][][] CurveGroup12 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup13 = new double[4][][];
+        private double[][][] CurveGroup13 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup14 = new double[4][][];
+        private double[][][] CurveGroup14 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup15 = new double[4][][];
+        private double[][][] CurveGroup15 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup16 = new double[4][][];
+        private double[][][] CurveGroup16 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup17 = new double[4][][];
+        private double[][][] CurveGroup17 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup18 = new double[4][][];
+        private double[][][] CurveGroup18 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup19 = new double[4][][];
+        private double[][][] CurveGroup19 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup20 = new double[4][][];
+        private double[][][] CurveGroup20 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup21 = new double[4][][];
+        private double[][][] CurveGroup21 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup22 = new double[4][][];
+        private double[][][] CurveGroup22 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup23 = new double[4][][];
+        private double[][][] CurveGroup23 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup24 = new double[4][][];
+        private double[][][] CurveGroup24 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup25 = new double[4][][];
+        private double[][][] CurveGroup25 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup26 = new double[4][][];
+        private double[][][] CurveGroup26 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup27 = new double[4][][];
+        private double[][][] CurveGroup27 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup28 = new double[4][][];
+        private double[][][] CurveGroup28 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup29 = new double[4][][];
+        private double[][][] CurveGroup29 = new double[SeriesSlots][][];
 
-        private double[][][] CurveGroup30 = new double[4][][];
+        private double[][][] CurveGroup30 = new double[SeriesSlots][][];
 
         private double CapacityFactorLimit = 0.95;
 
