@@ -30,8 +30,7 @@ namespace ChaDiModi
 
         private void ShowAbout(object sender, EventArgs e)
         {
-            AboutThisSoftware AboutThisSoftware = new AboutThisSoftware();
-            AboutThisSoftware.ShowDialog(this);
+            new AboutThisSoftware().ShowDialog(this);
         }
 
         private void IncrementFirst(object sender, EventArgs e)

@@ -36,14 +36,13 @@ namespace ChaDiModi
             // without ".csv". Any other value writes straight to the derived name with no prompt.
             if (IsApplying == 0)
             {
-                string fileN = Path.GetFileNameWithoutExtension(preFilename);
-                SaveFileDialog Repeatted = new SaveFileDialog();
-                Repeatted.FileName = fileN;
-                Repeatted.Filter = "CSV file(*.csv)|*.csv";
-                dr = Repeatted.ShowDialog();
+                SaveFileDialog saveDialog = new SaveFileDialog();
+                saveDialog.FileName = Path.GetFileNameWithoutExtension(preFilename);
+                saveDialog.Filter = "CSV file(*.csv)|*.csv";
+                dr = saveDialog.ShowDialog();
                 // The chosen path replaces the derived one. If the dialog is cancelled, dr is not
                 // OK and nothing is written.
-                preFilename = Repeatted.FileName;
+                preFilename = saveDialog.FileName;
             }
             else
             {
@@ -61,13 +60,13 @@ namespace ChaDiModi
                 {
                     SelectedGroup = GroupBIndex;
                 }
-                StreamWriter MYF2;
+                StreamWriter writer;
                 try
                 {
                     // false truncates an existing file instead of appending. Only IOException is
                     // caught, so a path the dialog returns empty or an access error propagates to
                     // the caller.
-                    MYF2 = new StreamWriter(preFilename, false);
+                    writer = new StreamWriter(preFilename, false);
                 }
                 catch (IOException)
                 {
@@ -75,30 +74,30 @@ namespace ChaDiModi
                     return;
                 }
                 // スイープかどうか
-                int iANSW;
-                // iANSW is 1 only for a "SWEEP" series. It picks the percentage table layout below
-                // and gates the Eff Froz columns.
+                int sweepSeries;
+                // sweepSeries is 1 only for a "SWEEP" series. It picks the percentage table layout
+                // below and gates the Eff Froz columns.
                 if (SeriesNames[SelectedGroup] == "SWEEP")
                 {
-                    iANSW = 1;
+                    sweepSeries = 1;
                 }
                 else
                 {
-                    iANSW = 0;
+                    sweepSeries = 0;
                 }
 
                 // ファイルの形式、サンプル名などの基本情報を出力
                 if(SeriesNames[SelectedGroup]== "DCIR" | SeriesNames[SelectedGroup] == "SWEEP")
                 {
-                    MYF2.WriteLine("Evlatia_BTS_001,"+ SeriesNames[SelectedGroup]);
+                    writer.WriteLine("Evlatia_BTS_001,"+ SeriesNames[SelectedGroup]);
                 }
                 else
                 {
-                    MYF2.WriteLine("Evlatia_BTS_001");
+                    writer.WriteLine("Evlatia_BTS_001");
                 }
                 
-                MYF2.WriteLine("");
-                MYF2.Write("Sample Name,");
+                writer.WriteLine("");
+                writer.Write("Sample Name,");
                 if (fileIndex == 1)
                 {
                     // An empty sample name is filled from SaveDialog.FileName and written back
@@ -107,7 +106,7 @@ namespace ChaDiModi
                     {
                         TextBox10.Text = SaveDialog.FileName;
                     }
-                    MYF2.WriteLine(TextBox10.Text);
+                    writer.WriteLine(TextBox10.Text);
                 }
                 else if(fileIndex == 2)
                 {
@@ -115,224 +114,224 @@ namespace ChaDiModi
                     {
                         TextBox24.Text = SaveDialog.FileName;
                     }
-                    MYF2.WriteLine(TextBox24.Text);
+                    writer.WriteLine(TextBox24.Text);
                 }
                 
                 // The Description field is taken from SeriesUnits, not from a text box.
-                MYF2.Write("Description,");
-                MYF2.WriteLine(SeriesUnits[SelectedGroup]);
+                writer.Write("Description,");
+                writer.WriteLine(SeriesUnits[SelectedGroup]);
 
-                MYF2.Write("Charge Capacity,");
+                writer.Write("Charge Capacity,");
                 if (SeriesOrderA[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(",Charge Power,");
+                writer.Write(",Charge Power,");
                 if (SeriesOrderB[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(",Discharge Capacity,");
+                writer.Write(",Discharge Capacity,");
                 if (SeriesOrderC[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(",Discharge Power,");
+                writer.Write(",Discharge Power,");
                 if (SeriesOrderD[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(",Eff,");
+                writer.Write(",Eff,");
                 // Eff is reported true when either the E or the F series flag is set.
                 if (SeriesOrderF[SelectedGroup] == 1 || SeriesOrderE[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(",Eff Froz,");
+                writer.Write(",Eff Froz,");
                 // Eff Froz is true only for a sweep series with that panel's checkbox ticked. The
                 // same condition decides whether relative values are written in the curve section.
                 if (fileIndex == 1)
                 {
-                    if (iANSW == 1 && CheckBox23.Checked==true)
+                    if (sweepSeries == 1 && CheckBox23.Checked==true)
                     {
-                        MYF2.Write("true");
+                        writer.Write("true");
                     }
                     else
                     {
-                        MYF2.Write("false");
+                        writer.Write("false");
                     }
                 } else if (fileIndex == 2)
                 {
-                    if (iANSW == 1 && CheckBox25.Checked == true)
+                    if (sweepSeries == 1 && CheckBox25.Checked == true)
                     {
-                        MYF2.Write("true");
+                        writer.Write("true");
                     }
                     else
                     {
-                        MYF2.Write("false");
+                        writer.Write("false");
                     }
                 }
 
                 // The next four labels come from ResourceStrings, so their text and leading
                 // separators are defined there.
-                MYF2.Write(ResourceStrings.GetString(36117));
+                writer.Write(ResourceStrings.GetString(36117));
                 if (SeriesOrderJ[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(ResourceStrings.GetString(36120));
+                writer.Write(ResourceStrings.GetString(36120));
                 if (SeriesOrderH[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(ResourceStrings.GetString(36138));
+                writer.Write(ResourceStrings.GetString(36138));
                 if (SeriesOrderK[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
 
-                MYF2.Write(ResourceStrings.GetString(36157));
+                writer.Write(ResourceStrings.GetString(36157));
                 if (SeriesOrderL[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
                 // The AUX values end the line. An empty box writes "." so the field is never
                 // blank.
                 if (fileIndex == 1)
                 {
-                    MYF2.Write(",ChargeAUX,");
+                    writer.Write(",ChargeAUX,");
                     if (string.IsNullOrEmpty(GroupACycleBox.Text))
                     {
-                        MYF2.WriteLine(".");
+                        writer.WriteLine(".");
                     }
                     else
                     {
-                        MYF2.WriteLine(GroupACycleBox.Text);
+                        writer.WriteLine(GroupACycleBox.Text);
                     }
-                    MYF2.Write(",DisChargeAUX,");
+                    writer.Write(",DisChargeAUX,");
                     if (string.IsNullOrEmpty(TextBox43.Text))
                     {
-                        MYF2.WriteLine(".");
+                        writer.WriteLine(".");
                     }
                     else
                     {
-                        MYF2.WriteLine(TextBox43.Text);
+                        writer.WriteLine(TextBox43.Text);
                     }
                 }
                 else if (fileIndex == 2)
                 {
-                    MYF2.Write(",ChargeAUX,");
+                    writer.Write(",ChargeAUX,");
                     if (string.IsNullOrEmpty(GroupBCycleBox.Text))
                     {
-                        MYF2.WriteLine(".");
+                        writer.WriteLine(".");
                     }
                     else
                     {
-                        MYF2.WriteLine(GroupBCycleBox.Text);
+                        writer.WriteLine(GroupBCycleBox.Text);
                     }
-                    MYF2.Write(",DisChargeAUX,");
+                    writer.Write(",DisChargeAUX,");
                     if (string.IsNullOrEmpty(TextBox45.Text))
                     {
-                        MYF2.WriteLine(".");
+                        writer.WriteLine(".");
                     }
                     else
                     {
-                        MYF2.WriteLine(TextBox45.Text);
+                        writer.WriteLine(TextBox45.Text);
                     }
                 }
 
                 // グループ化
                 if (SeriesOrderH[SelectedGroup] == 1)
                 {
-                    MYF2.Write("Group,");
+                    writer.Write("Group,");
                     if (fileIndex == 1)
                     {
-                        MYF2.Write(TextBox14.Text + ResourceStrings.GetString(37514));
+                        writer.Write(TextBox14.Text + ResourceStrings.GetString(37514));
                     }
                     else
                     {
-                        MYF2.Write(TextBox23.Text + ResourceStrings.GetString(37514));
+                        writer.Write(TextBox23.Text + ResourceStrings.GetString(37514));
                     }
                 }
 
                 // 任意のパス1
-                MYF2.Write("Spare,");
+                writer.Write("Spare,");
                 if (SeriesOrderI[SelectedGroup] == 1)
                 {
-                    MYF2.Write("true");
+                    writer.Write("true");
                 }
                 else
                 {
-                    MYF2.Write("false");
+                    writer.Write("false");
                 }
                 if (SeriesOrderI[SelectedGroup] == 1)
                 {
-                    MYF2.Write(",Spare Path,");
+                    writer.Write(",Spare Path,");
                     if (fileIndex == 1)
                     {
-                        MYF2.Write(TextBox18.Text + "," + TextBox19.Text + ResourceStrings.GetString(37557));
+                        writer.Write(TextBox18.Text + "," + TextBox19.Text + ResourceStrings.GetString(37557));
                     }
                     else
                     {
-                        MYF2.Write(TextBox21.Text + "," + TextBox20.Text + ResourceStrings.GetString(37557));
+                        writer.Write(TextBox21.Text + "," + TextBox20.Text + ResourceStrings.GetString(37557));
                     }
                 }
 
-                MYF2.Write("Title,");
+                writer.Write("Title,");
 
-                string nyaallTest = "";
+                string kindCodes = "";
                 // Joins every entry of CycleKinds with the resource separator, then drops one
                 // trailing character. This assumes the separator is one character long. An empty
                 // CycleKinds makes Remove(-1) throw.
                 for (int i = 0; i < CycleKinds[SelectedGroup].Length; i++)
                 {
-                    nyaallTest = nyaallTest + CycleKinds[SelectedGroup][i].ToString() + ResourceStrings.GetString(37442);
+                    kindCodes = kindCodes + CycleKinds[SelectedGroup][i].ToString() + ResourceStrings.GetString(37442);
                 }
-                nyaallTest = nyaallTest.Remove(nyaallTest.Length - 1);
-                MYF2.Write(nyaallTest + "\r\n");
+                kindCodes = kindCodes.Remove(kindCodes.Length - 1);
+                writer.Write(kindCodes + "\r\n");
 
                 
                 // The settings block has the same line order for both panels but reads from
@@ -340,101 +339,101 @@ namespace ChaDiModi
                 if (fileIndex == 1)
                 {
                     // 固定設定電圧
-                    MYF2.Write("Set Voltage,");
+                    writer.Write("Set Voltage,");
                     if (!string.IsNullOrEmpty(TextBox13.Text))
                     {
-                        MYF2.Write(TextBox13.Text + ResourceStrings.GetString(37466));
+                        writer.Write(TextBox13.Text + ResourceStrings.GetString(37466));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37478));
+                        writer.Write(ResourceStrings.GetString(37478));
                     }
 
                     // The extra value is appended only when the label shows the resource text
                     // compared here, and it ends the Set Voltage line itself.
                     if (Label22.Text == ResourceStrings.GetString(37473))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37485));
-                        MYF2.Write(Label02.Text + "\r\n");
+                        writer.Write(ResourceStrings.GetString(37485));
+                        writer.Write(Label02.Text + "\r\n");
                     }
 
                     if (string.IsNullOrEmpty(RatedCapacityBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37376));
+                        writer.Write(ResourceStrings.GetString(37376));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37413) + RatedCapacityBox.Text);
+                        writer.Write(ResourceStrings.GetString(37413) + RatedCapacityBox.Text);
                     }
                     // Each value/unit pair ends its line through the checked radio button. If none
                     // of the listed buttons is checked, no newline is written and the next field
                     // joins the same line.
                     if (RadioButton03.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                        writer.WriteLine(ResourceStrings.GetString(37436));
                     }
                     if (RadioButton02.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                        writer.WriteLine(ResourceStrings.GetString(37432));
                     }
                     if (RadioButton01.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                        writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
                     if (string.IsNullOrEmpty(NominalVoltageBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37825));
+                        writer.Write(ResourceStrings.GetString(37825));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37848) + NominalVoltageBox.Text);
+                        writer.Write(ResourceStrings.GetString(37848) + NominalVoltageBox.Text);
                     }
                     if (RadioButton10.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                        writer.WriteLine(ResourceStrings.GetString(37436));
                     }
                     if (RadioButton09.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                        writer.WriteLine(ResourceStrings.GetString(37432));
                     }
                     if (RadioButton08.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                        writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
                     if (string.IsNullOrEmpty(InternalResistanceBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37873));
+                        writer.Write(ResourceStrings.GetString(37873));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37762) + InternalResistanceBox.Text);
+                        writer.Write(ResourceStrings.GetString(37762) + InternalResistanceBox.Text);
                     }
                     if (RadioButton14.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                        writer.WriteLine(ResourceStrings.GetString(37432));
                     }
                     if (RadioButton13.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                        writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
                     if (string.IsNullOrEmpty(MaxCurrentBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37781));
+                        writer.Write(ResourceStrings.GetString(37781));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37798) + MaxCurrentBox.Text);
+                        writer.Write(ResourceStrings.GetString(37798) + MaxCurrentBox.Text);
                     }
                     if (RadioButton12.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37801));
+                        writer.WriteLine(ResourceStrings.GetString(37801));
                     }
                     if (RadioButton11.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37813));
+                        writer.WriteLine(ResourceStrings.GetString(37813));
                     }
 
                     // Only the first checked mode writes a line. With no mode checked, this line
@@ -443,22 +442,22 @@ namespace ChaDiModi
                     {
                         if (string.IsNullOrEmpty(GroupAPrimaryBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                            writer.WriteLine(ResourceStrings.GetString(37810));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAPrimaryBox.Text + ResourceStrings.GetString(37724));
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupAPrimaryBox.Text + ResourceStrings.GetString(37724));
                         }
                     }
                     else if (GroupAModeTwoRadio.Checked == true)
                     {
                         if (string.IsNullOrEmpty(GroupAPrimaryBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37735));
+                            writer.WriteLine(ResourceStrings.GetString(37735));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAPrimaryBox.Text + ResourceStrings.GetString(37746));
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupAPrimaryBox.Text + ResourceStrings.GetString(37746));
                         }
                     }
                     else if (GroupAModeThreeRadio.Checked == true)
@@ -467,11 +466,11 @@ namespace ChaDiModi
                         // area box, which is not tested.
                         if (string.IsNullOrEmpty(GroupASecondaryBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                            writer.WriteLine(ResourceStrings.GetString(37810));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAAreaBox.Text + ResourceStrings.GetString(37758) + GroupASecondaryBox.Text);
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupAAreaBox.Text + ResourceStrings.GetString(37758) + GroupASecondaryBox.Text);
                         }
                     }
                     else if (GroupAModeFourRadio.Checked == true)
@@ -480,108 +479,108 @@ namespace ChaDiModi
                         // placeholder line is written instead.
                         if (string.IsNullOrEmpty(GroupAStartBox.Text) || string.IsNullOrEmpty(GroupAMidBox.Text) || string.IsNullOrEmpty(GroupAEndBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                            writer.WriteLine(ResourceStrings.GetString(37810));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupAResultBox.Text + ResourceStrings.GetString(37647) + GroupAStartBox.Text + "," + GroupAMidBox.Text + "," + GroupAEndBox.Text);
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupAResultBox.Text + ResourceStrings.GetString(37647) + GroupAStartBox.Text + "," + GroupAMidBox.Text + "," + GroupAEndBox.Text);
                         }
                     }
-                    MYF2.WriteLine(ResourceStrings.GetString(37663) + Label17.Text);
+                    writer.WriteLine(ResourceStrings.GetString(37663) + Label17.Text);
                 }
                 else if (fileIndex == 2)
                 {
                     // 固定設定電圧
-                    MYF2.Write("Set Voltage,");
+                    writer.Write("Set Voltage,");
                     if (!string.IsNullOrEmpty(TextBox22.Text))
                     {
-                        MYF2.Write(TextBox22.Text + ResourceStrings.GetString(37466));
+                        writer.Write(TextBox22.Text + ResourceStrings.GetString(37466));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37478));
+                        writer.Write(ResourceStrings.GetString(37478));
                     }
 
                     if (Label25.Text == ResourceStrings.GetString(37473))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37485));
-                        MYF2.Write(Label37.Text + "\r\n");
+                        writer.Write(ResourceStrings.GetString(37485));
+                        writer.Write(Label37.Text + "\r\n");
                     }
 
                     if (string.IsNullOrEmpty(DischargeRateBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37376));
+                        writer.Write(ResourceStrings.GetString(37376));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37413) + DischargeRateBox.Text);
+                        writer.Write(ResourceStrings.GetString(37413) + DischargeRateBox.Text);
                     }
                     if (RadioButton25.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                        writer.WriteLine(ResourceStrings.GetString(37436));
                     }
                     if (RadioButton26.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                        writer.WriteLine(ResourceStrings.GetString(37432));
                     }
                     if (RadioButton24.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                        writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
                     if (string.IsNullOrEmpty(ChargeRateBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37825));
+                        writer.Write(ResourceStrings.GetString(37825));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37848) + ChargeRateBox.Text);
+                        writer.Write(ResourceStrings.GetString(37848) + ChargeRateBox.Text);
                     }
                     if (RadioButton22.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37436));
+                        writer.WriteLine(ResourceStrings.GetString(37436));
                     }
                     if (RadioButton23.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                        writer.WriteLine(ResourceStrings.GetString(37432));
                     }
                     if (RadioButton21.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                        writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
                     if (string.IsNullOrEmpty(CutoffCurrentBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37873));
+                        writer.Write(ResourceStrings.GetString(37873));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37762) + CutoffCurrentBox.Text);
+                        writer.Write(ResourceStrings.GetString(37762) + CutoffCurrentBox.Text);
                     }
                     if (RadioButton20.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37432));
+                        writer.WriteLine(ResourceStrings.GetString(37432));
                     }
                     if (RadioButton18.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37829));
+                        writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
                     if (string.IsNullOrEmpty(EndVoltageBox.Text))
                     {
-                        MYF2.Write(ResourceStrings.GetString(37781));
+                        writer.Write(ResourceStrings.GetString(37781));
                     }
                     else
                     {
-                        MYF2.Write(ResourceStrings.GetString(37798) + EndVoltageBox.Text);
+                        writer.Write(ResourceStrings.GetString(37798) + EndVoltageBox.Text);
                     }
                     if (RadioButton17.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37801));
+                        writer.WriteLine(ResourceStrings.GetString(37801));
                     }
                     if (RadioButton16.Checked == true)
                     {
-                        MYF2.WriteLine(ResourceStrings.GetString(37813));
+                        writer.WriteLine(ResourceStrings.GetString(37813));
                     }
 
                     // As on the first panel, modes one and two print the primary box, and mode three
@@ -590,69 +589,69 @@ namespace ChaDiModi
                     {
                         if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                            writer.WriteLine(ResourceStrings.GetString(37810));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBPrimaryBox.Text + ResourceStrings.GetString(37724));
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupBPrimaryBox.Text + ResourceStrings.GetString(37724));
                         }
                     }
                     else if (GroupBModeTwoRadio.Checked == true)
                     {
                         if (string.IsNullOrEmpty(GroupBPrimaryBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37735));
+                            writer.WriteLine(ResourceStrings.GetString(37735));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBPrimaryBox.Text + ResourceStrings.GetString(37746));
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupBPrimaryBox.Text + ResourceStrings.GetString(37746));
                         }
                     }
                     else if (GroupBModeThreeRadio.Checked == true)
                     {
                         if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                            writer.WriteLine(ResourceStrings.GetString(37810));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBAreaBox.Text + ResourceStrings.GetString(37758) + GroupBSecondaryBox.Text);
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupBAreaBox.Text + ResourceStrings.GetString(37758) + GroupBSecondaryBox.Text);
                         }
                     }
                     else if (GroupBModeFourRadio.Checked == true)
                     {
                         if (string.IsNullOrEmpty(GroupBStartBox.Text) || string.IsNullOrEmpty(GroupBMidBox.Text) || string.IsNullOrEmpty(GroupBEndBox.Text))
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37810));
+                            writer.WriteLine(ResourceStrings.GetString(37810));
                         }
                         else
                         {
-                            MYF2.WriteLine(ResourceStrings.GetString(37708) + GroupBResultBox.Text + ResourceStrings.GetString(37647) + GroupBStartBox.Text + "," + GroupBMidBox.Text + "," + GroupBEndBox.Text);
+                            writer.WriteLine(ResourceStrings.GetString(37708) + GroupBResultBox.Text + ResourceStrings.GetString(37647) + GroupBStartBox.Text + "," + GroupBMidBox.Text + "," + GroupBEndBox.Text);
                         }
                     }
-                    MYF2.WriteLine(ResourceStrings.GetString(37663) + Label29.Text);
+                    writer.WriteLine(ResourceStrings.GetString(37663) + Label29.Text);
                 }
-                MYF2.Write("Charge.Step[t],");
-                MYF2.Write(MaxChargeCapacityCycle[SelectedGroup].ToString() + ",");
+                writer.Write("Charge.Step[t],");
+                writer.Write(MaxChargeCapacityCycle[SelectedGroup].ToString() + ",");
                 // The rates are formatted through a composite format string from ResourceStrings,
                 // so precision and culture follow that string.
-                MYF2.Write(ResourceStrings.GetString(37061), MaxChargeCapacity[SelectedGroup]);
-                MYF2.Write(ResourceStrings.GetString(37557));
-                MYF2.Write(ResourceStrings.GetString(37071) + MaxDischargeCapacityCycle[SelectedGroup].ToString() + ",");
-                MYF2.Write(ResourceStrings.GetString(37061), MaxDischargeCapacity[SelectedGroup]);
-                MYF2.Write(ResourceStrings.GetString(37557));
-                MYF2.Write(ResourceStrings.GetString(37092) + MaxChargeEnergyCycle[SelectedGroup].ToString() + ",");
-                MYF2.Write(ResourceStrings.GetString(37061), MaxChargeEnergy[SelectedGroup]);
-                MYF2.Write(ResourceStrings.GetString(37117));
-                MYF2.Write(ResourceStrings.GetString(37112) + MaxDischargeEnergyCycle[SelectedGroup].ToString() + ",");
-                MYF2.Write(ResourceStrings.GetString(37061), MaxDischargeEnergy[SelectedGroup]);
-                MYF2.Write(ResourceStrings.GetString(37117));
+                writer.Write(ResourceStrings.GetString(37061), MaxChargeCapacity[SelectedGroup]);
+                writer.Write(ResourceStrings.GetString(37557));
+                writer.Write(ResourceStrings.GetString(37071) + MaxDischargeCapacityCycle[SelectedGroup].ToString() + ",");
+                writer.Write(ResourceStrings.GetString(37061), MaxDischargeCapacity[SelectedGroup]);
+                writer.Write(ResourceStrings.GetString(37557));
+                writer.Write(ResourceStrings.GetString(37092) + MaxChargeEnergyCycle[SelectedGroup].ToString() + ",");
+                writer.Write(ResourceStrings.GetString(37061), MaxChargeEnergy[SelectedGroup]);
+                writer.Write(ResourceStrings.GetString(37117));
+                writer.Write(ResourceStrings.GetString(37112) + MaxDischargeEnergyCycle[SelectedGroup].ToString() + ",");
+                writer.Write(ResourceStrings.GetString(37061), MaxDischargeEnergy[SelectedGroup]);
+                writer.Write(ResourceStrings.GetString(37117));
                 // The Max counts are zero-based upper indexes. The tables below write count + 1
                 // rows.
-                MYF2.WriteLine("Max Charge Cycle,," + Max_charge_cycle_N[SelectedGroup].ToString());
-                MYF2.WriteLine("Max Discharge Cycle,," + Max_discharge_cycle_N[SelectedGroup].ToString());
-                MYF2.WriteLine("Max Rest Cycle,," + Max_rest_cycle_N[SelectedGroup].ToString());
-                MYF2.WriteLine("Max Cycle,," + Max_cycle_N[SelectedGroup].ToString());
+                writer.WriteLine("Max Charge Cycle,," + Max_charge_cycle_N[SelectedGroup].ToString());
+                writer.WriteLine("Max Discharge Cycle,," + Max_discharge_cycle_N[SelectedGroup].ToString());
+                writer.WriteLine("Max Rest Cycle,," + Max_rest_cycle_N[SelectedGroup].ToString());
+                writer.WriteLine("Max Cycle,," + Max_cycle_N[SelectedGroup].ToString());
 
                 int bElem;
                 // bElem is the larger of Max_cycle_N and Max_rest_cycle_N, so the reset table
@@ -665,45 +664,45 @@ namespace ChaDiModi
                 {
                     bElem = Max_rest_cycle_N[SelectedGroup];
                 }
-                MYF2.WriteLine(ResourceStrings.GetString(36964) + bElem.ToString());
+                writer.WriteLine(ResourceStrings.GetString(36964) + bElem.ToString());
 
                 // ^^^^^ここまではモード問わない基本情報
 
-                if (iANSW == 0)
+                if (sweepSeries == 0)
                 {
                     // Cycleごとの容量(%表記無し)
-                    MYF2.WriteLine("\r\nCYCLE NO.,Charge.Step Capacity[mAh],Charge.Step Energy[mWh],Disharge.Step Capacity[mAh],Disharge.Step Energy[mWh]");
+                    writer.WriteLine("\r\nCYCLE NO.,Charge.Step Capacity[mAh],Charge.Step Energy[mWh],Disharge.Step Capacity[mAh],Disharge.Step Energy[mWh]");
                     // One row per cycle up to Max_cycle_N inclusive. Cycle numbers are shown
                     // 1-based.
                     for (int ii = 0; ii < Max_cycle_N[SelectedGroup] + 1; ii++)
                     {
-                        MYF2.Write((ii + 1).ToString() + ",");
+                        writer.Write((ii + 1).ToString() + ",");
                         // Cycles beyond a step's own maximum get empty cells, so the columns stay
                         // aligned.
                         if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
                         {
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii]);
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii]);
-                            MYF2.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii]);
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii]);
+                            writer.Write(",");
                         }
                         else
                         {
-                            MYF2.Write(",,");
+                            writer.Write(",,");
                         }
 
                         if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
                         {
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii]);
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii]);
-                            MYF2.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii]);
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii]);
+                            writer.Write(",");
                         }
                         else
                         {
-                            MYF2.Write(",,");
+                            writer.Write(",,");
                         }
-                        MYF2.Write("\r\n");
+                        writer.Write("\r\n");
                     }
                 }
                 else
@@ -751,32 +750,32 @@ namespace ChaDiModi
                         }
                     }
                     // Cycleごとの容量(%付き)
-                    MYF2.WriteLine("CYCLE NO.,Charge.Step Capacity[mAh],Charge.Step Energy[mWh],Disharge.Step Capacity[mAh],Disharge.Step Energy[mWh],Charge.Step Capacity[%],Charge.Step Energy[%],Disharge.Step Capacity[%],Disharge.Step Energy[%],1/1 Capacity[%],1/1 Energy[%]");
+                    writer.WriteLine("CYCLE NO.,Charge.Step Capacity[mAh],Charge.Step Energy[mWh],Disharge.Step Capacity[mAh],Disharge.Step Energy[mWh],Charge.Step Capacity[%],Charge.Step Energy[%],Disharge.Step Capacity[%],Disharge.Step Energy[%],1/1 Capacity[%],1/1 Energy[%]");
                     for (int ii = 0; ii < Max_cycle_N[SelectedGroup] + 1; ii++)
                     {
-                        MYF2.Write((ii + 1).ToString() + ",");
+                        writer.Write((ii + 1).ToString() + ",");
                         if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
                         {
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii]);
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii]);
-                            MYF2.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii]);
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii]);
+                            writer.Write(",");
                         }
                         else
                         {
-                            MYF2.Write(",,");
+                            writer.Write(",,");
                         }
 
                         if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
                         {
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii]);
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii]);
-                            MYF2.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii]);
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii]);
+                            writer.Write(",");
                         }
                         else
                         {
-                            MYF2.Write(",,");
+                            writer.Write(",,");
                         }
 
                         // Percent relative to the reference cycle, for example 95 mAh over a
@@ -784,27 +783,27 @@ namespace ChaDiModi
                         // because these are doubles.
                         if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
                         {
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][refBunbo] * 100d);
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii] / Cycle_charge_Wh[SelectedGroup][refBunbo3] * 100d);
-                            MYF2.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_charge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][refBunbo] * 100d);
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_charge_Wh[SelectedGroup][ii] / Cycle_charge_Wh[SelectedGroup][refBunbo3] * 100d);
+                            writer.Write(",");
                         }
                         else
                         {
-                            MYF2.Write(",,");
+                            writer.Write(",,");
                         }
 
                         if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
                         {
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_discharge_mAh[SelectedGroup][refBunbo2] * 100d);
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii] / Cycle_discharge_Wh[SelectedGroup][refBunbo4] * 100d);
-                            MYF2.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_discharge_mAh[SelectedGroup][refBunbo2] * 100d);
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(37061), Cycle_discharge_Wh[SelectedGroup][ii] / Cycle_discharge_Wh[SelectedGroup][refBunbo4] * 100d);
+                            writer.Write(",");
                         }
 
                         else
                         {
-                            MYF2.Write(",,");
+                            writer.Write(",,");
                         }
 
 
@@ -815,63 +814,63 @@ namespace ChaDiModi
                         {
                             if ((fileIndex == 2 ? ComboBox06 : ComboBox05).Text == "1/1")
                             {
-                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][ii] * 100d);
-                                MYF2.Write(",");
-                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_discharge_Wh[SelectedGroup][ii] / Cycle_charge_Wh[SelectedGroup][ii] * 100d);
+                                writer.Write(ResourceStrings.GetString(37134), Cycle_discharge_mAh[SelectedGroup][ii] / Cycle_charge_mAh[SelectedGroup][ii] * 100d);
+                                writer.Write(",");
+                                writer.Write(ResourceStrings.GetString(37134), Cycle_discharge_Wh[SelectedGroup][ii] / Cycle_charge_Wh[SelectedGroup][ii] * 100d);
                             }
                             else
                             {
-                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_charge_mAh[SelectedGroup][ii] / Cycle_discharge_mAh[SelectedGroup][ii] * 100d);
-                                MYF2.Write(",");
-                                MYF2.Write(ResourceStrings.GetString(37134), Cycle_charge_Wh[SelectedGroup][ii] / Cycle_discharge_Wh[SelectedGroup][ii] * 100d);
+                                writer.Write(ResourceStrings.GetString(37134), Cycle_charge_mAh[SelectedGroup][ii] / Cycle_discharge_mAh[SelectedGroup][ii] * 100d);
+                                writer.Write(",");
+                                writer.Write(ResourceStrings.GetString(37134), Cycle_charge_Wh[SelectedGroup][ii] / Cycle_discharge_Wh[SelectedGroup][ii] * 100d);
 
                             }
                         }
-                        MYF2.Write("\r\n");
+                        writer.Write("\r\n");
                     }
                     // Cycleごとの容量(%付き)ここまで
                 }
                 // Reset Mark
-                MYF2.WriteLine("Reset Cycle");
+                writer.WriteLine("Reset Cycle");
 
                 // Reset rows are 0-based and cover bElem + 1 entries. ChargePointCounts, DischargePointCounts and
                 // RestPointCounts are each read only up to their own maximum.
                 for (int ii = 0; ii < bElem + 1; ii++)
                 {
-                    MYF2.Write(ii.ToString() + ",");
+                    writer.Write(ii.ToString() + ",");
                     if (ii < Max_charge_cycle_N[SelectedGroup] + 1)
                     {
-                        MYF2.Write(ChargePointCounts[SelectedGroup][ii].ToString() + ",");
+                        writer.Write(ChargePointCounts[SelectedGroup][ii].ToString() + ",");
                     }
                     else
                     {
-                        MYF2.Write(",");
+                        writer.Write(",");
                     }
 
                     if (ii < Max_discharge_cycle_N[SelectedGroup] + 1)
                     {
-                        MYF2.Write(DischargePointCounts[SelectedGroup][ii].ToString() + ",");
+                        writer.Write(DischargePointCounts[SelectedGroup][ii].ToString() + ",");
                     }
                     else
                     {
-                        MYF2.Write(",");
+                        writer.Write(",");
                     }
                     if (ii < Max_rest_cycle_N[SelectedGroup] + 1)
                     {
-                        MYF2.Write(RestPointCounts[SelectedGroup][ii].ToString() + ",");
+                        writer.Write(RestPointCounts[SelectedGroup][ii].ToString() + ",");
                     }
                     else
                     {
-                        MYF2.Write(",");
+                        writer.Write(",");
                     }
-                    MYF2.Write("\r\n");
+                    writer.Write("\r\n");
                 }
                 // Reset Mark ここまで
                 // プロット用の生データ
                 int SweepIdx = 0;
                 int ContinuousIdx = 0;
                 int DcIdx = 0;
-                MYF2.WriteLine(ResourceStrings.GetString(37176));
+                writer.WriteLine(ResourceStrings.GetString(37176));
                 // Walks the step sequence in order. Codes 2, 0 and 1 each advance their own
                 // counter, so the n-th step of a kind uses the n-th curve set and point count of
                 // that kind. Any other code writes nothing.
@@ -887,66 +886,66 @@ namespace ChaDiModi
                             // newline, so it shares that row with the first data cell.
                             if (jj == 0)
                             {
-                                MYF2.Write("Sweep No," + SweepIdx.ToString());
+                                writer.Write("Sweep No," + SweepIdx.ToString());
                             }
-                            MYF2.Write("SWEEP");
-                            MYF2.Write(",");
+                            writer.Write("SWEEP");
+                            writer.Write(",");
                             if (SeriesOrderG[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             // The relative column subtracts the phase's first point, so every
                             // phase starts at 0.
-                            if ((fileIndex == 1 && iANSW == 1 && CheckBox23.Checked == true) || (fileIndex == 2 && iANSW == 1 && CheckBox25.Checked == true))
+                            if ((fileIndex == 1 && sweepSeries == 1 && CheckBox23.Checked == true) || (fileIndex == 2 && sweepSeries == 1 && CheckBox25.Checked == true))
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj] - CurveGroup06[SelectedGroup][SweepIdx][0]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup06[SelectedGroup][SweepIdx][jj] - CurveGroup06[SelectedGroup][SweepIdx][0]);
                             }
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(38573), CurveGroup03[SelectedGroup][SweepIdx][jj]);
-                            MYF2.Write(",");
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(38573), CurveGroup03[SelectedGroup][SweepIdx][jj]);
+                            writer.Write(",");
                             if (SeriesOrderC[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup09[SelectedGroup][SweepIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup09[SelectedGroup][SweepIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderA[SelectedGroup] == 1)
                             {
                                 // For sweeps, these columns write a fixed resource string instead
                                 // of a curve value.
-                                MYF2.Write(ResourceStrings.GetString(38591));
+                                writer.Write(ResourceStrings.GetString(38591));
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderB[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38591));
+                                writer.Write(ResourceStrings.GetString(38591));
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderH[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38591));
+                                writer.Write(ResourceStrings.GetString(38591));
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderI[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38591));
+                                writer.Write(ResourceStrings.GetString(38591));
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderJ[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38589), CurveGroup24[SelectedGroup][SweepIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38589), CurveGroup24[SelectedGroup][SweepIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderK[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup27[SelectedGroup][SweepIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38470), CurveGroup27[SelectedGroup][SweepIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderL[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup30[SelectedGroup][SweepIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38470), CurveGroup30[SelectedGroup][SweepIdx][jj]);
                             }
-                            MYF2.Write("\r\n");
+                            writer.Write("\r\n");
                         }
                         SweepIdx++;
                     }
@@ -956,68 +955,68 @@ namespace ChaDiModi
                         {
                             if (jj == 0)
                             {
-                                MYF2.Write("Continuous Charge Phase No," + ContinuousIdx.ToString());
+                                writer.Write("Continuous Charge Phase No," + ContinuousIdx.ToString());
                             }
-                            MYF2.Write("CH3");
-                            MYF2.Write(",");
+                            writer.Write("CH3");
+                            writer.Write(",");
                             if (SeriesOrderG[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             // The two checks are exclusive by panel. At most one relative value is
                             // written per row.
-                            if (fileIndex == 1 && iANSW == 1 && CheckBox23.Checked == true)
+                            if (fileIndex == 1 && sweepSeries == 1 && CheckBox23.Checked == true)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
                             }
-                            if (fileIndex == 2 && iANSW == 1 && CheckBox25.Checked == true)
+                            if (fileIndex == 2 && sweepSeries == 1 && CheckBox25.Checked == true)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup04[SelectedGroup][ContinuousIdx][jj] - CurveGroup04[SelectedGroup][ContinuousIdx][0]);
                             }
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(38573), CurveGroup01[SelectedGroup][ContinuousIdx][jj]);
-                            MYF2.Write(",");
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(38573), CurveGroup01[SelectedGroup][ContinuousIdx][jj]);
+                            writer.Write(",");
                             if (SeriesOrderC[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup07[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup07[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderA[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup10[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup10[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderB[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup13[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup13[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderH[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup16[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup16[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderI[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup19[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup19[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderJ[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38589), CurveGroup22[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38589), CurveGroup22[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderK[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup25[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38470), CurveGroup25[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderL[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup28[SelectedGroup][ContinuousIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38470), CurveGroup28[SelectedGroup][ContinuousIdx][jj]);
                             }
-                            MYF2.Write("\r\n");
+                            writer.Write("\r\n");
                         }
                         ContinuousIdx++;
                     }
@@ -1027,73 +1026,73 @@ namespace ChaDiModi
                         {
                             if (jj == 0)
                             {
-                                MYF2.Write("Continuous Discharge Phase No," + DcIdx.ToString());
+                                writer.Write("Continuous Discharge Phase No," + DcIdx.ToString());
                             }
-                            MYF2.Write("DCH");
-                            MYF2.Write(",");
+                            writer.Write("DCH");
+                            writer.Write(",");
                             if (SeriesOrderG[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
-                            if (fileIndex == 1 && iANSW == 1 && CheckBox23.Checked == true)
+                            writer.Write(",");
+                            if (fileIndex == 1 && sweepSeries == 1 && CheckBox23.Checked == true)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
                             }
-                            if (fileIndex == 2 && iANSW == 1 && CheckBox25.Checked == true)
+                            if (fileIndex == 2 && sweepSeries == 1 && CheckBox25.Checked == true)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
+                                writer.Write(ResourceStrings.GetString(38564), CurveGroup05[SelectedGroup][DcIdx][jj] - CurveGroup05[SelectedGroup][DcIdx][0]);
                             }
-                            MYF2.Write(",");
-                            MYF2.Write(ResourceStrings.GetString(38573), CurveGroup02[SelectedGroup][DcIdx][jj]);
-                            MYF2.Write(",");
+                            writer.Write(",");
+                            writer.Write(ResourceStrings.GetString(38573), CurveGroup02[SelectedGroup][DcIdx][jj]);
+                            writer.Write(",");
                             if (SeriesOrderC[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup08[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup08[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderA[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup11[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup11[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderB[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup14[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup14[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderH[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup17[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup17[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderI[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38582), CurveGroup20[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38582), CurveGroup20[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderJ[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38589), CurveGroup23[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38589), CurveGroup23[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderK[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup26[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38470), CurveGroup26[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write(",");
+                            writer.Write(",");
                             if (SeriesOrderL[SelectedGroup] == 1)
                             {
-                                MYF2.Write(ResourceStrings.GetString(38470), CurveGroup29[SelectedGroup][DcIdx][jj]);
+                                writer.Write(ResourceStrings.GetString(38470), CurveGroup29[SelectedGroup][DcIdx][jj]);
                             }
-                            MYF2.Write("\r\n");
+                            writer.Write("\r\n");
                         }
                         DcIdx++;
                     }
                 }
                 // The report must be closed before it is zipped or deleted. An exception from an
                 // earlier write leaves the stream open.
-                MYF2.Close();
+                writer.Close();
                 if (fileIndex == 1)
                 {
                     // Only the first panel reads ComboBox10. Any text other than the direct-output
@@ -1101,7 +1100,7 @@ namespace ChaDiModi
                     if (ComboBox10.Text != "直接出力")
                     {
                         // ファイルパスの生成
-                        string copathway = preFilename.Remove(preFilename.Length - 4)+".zip";
+                        string zipPath = preFilename.Remove(preFilename.Length - 4)+".zip";
 
                         // 圧縮レベルの設定
                         System.IO.Compression.CompressionLevel clevel;
@@ -1121,18 +1120,18 @@ namespace ChaDiModi
                             clevel = System.IO.Compression.CompressionLevel.Optimal;
                         }
                         // 既にファイルがある場合どうするか
-                        if (File.Exists(copathway))
+                        if (File.Exists(zipPath))
                         {
                             if (IsApplying==1)
                             {
-                                File.Delete(copathway);
+                                File.Delete(zipPath);
                             }
                             else
                             {
-                                DialogResult dr3 = MessageBox.Show(System.IO.Path.GetFileName(copathway) + "は既にフォルダ内にあります。上書きしますか?", ResourceStrings.GetString(38457),MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+                                DialogResult dr3 = MessageBox.Show(System.IO.Path.GetFileName(zipPath) + "は既にフォルダ内にあります。上書きしますか?", ResourceStrings.GetString(38457),MessageBoxButtons.YesNo,MessageBoxIcon.Question);
                                 if(dr3== DialogResult.Yes)
                                 {
-                                    File.Delete(copathway);                                    
+                                    File.Delete(zipPath);                                    
                                 }
                                 else if (dr3 == DialogResult.No)
                                 {
@@ -1144,14 +1143,12 @@ namespace ChaDiModi
                             }
                         }
                         // ダイアログが沈静化したので続行
-                        string compressfilepath, compressfilename;
-                        compressfilepath = preFilename;
-                        compressfilename = System.IO.Path.GetFileName(compressfilepath);
-                        using (ZipArchive arch = System.IO.Compression.ZipFile.Open(copathway, System.IO.Compression.ZipArchiveMode.Create))
+                        string compressfilename = System.IO.Path.GetFileName(preFilename);
+                        using (ZipArchive arch = System.IO.Compression.ZipFile.Open(zipPath, System.IO.Compression.ZipArchiveMode.Create))
                         {
                             // The entry is stored under the bare file name, so the archive holds
                             // no folders.
-                            System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(arch, compressfilepath, compressfilename, clevel);
+                            System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(arch, preFilename, compressfilename, clevel);
                         }
 
                         // 生成したCycファイルを削除
@@ -1163,7 +1160,7 @@ namespace ChaDiModi
                     if (ComboBox11.Text != "直接出力")
                     {
                         // ファイルパスの生成
-                        string copathway = preFilename.Remove(preFilename.Length - 4) + ".zip";
+                        string zipPath = preFilename.Remove(preFilename.Length - 4) + ".zip";
 
                         // 圧縮レベルの設定
                         System.IO.Compression.CompressionLevel clevel;
@@ -1180,19 +1177,19 @@ namespace ChaDiModi
                             clevel = System.IO.Compression.CompressionLevel.Optimal;
                         }
                         // 既にファイルがある場合どうするか
-                        if (File.Exists(copathway))
+                        if (File.Exists(zipPath))
                         {
                             if (IsApplying == 1)
                             {
-                                File.Delete(copathway);
+                                File.Delete(zipPath);
                             }
                             else
                             {
-                                string repeat1 = System.IO.Path.GetFileName(copathway);
+                                string repeat1 = System.IO.Path.GetFileName(zipPath);
                                 DialogResult dr3 = MessageBox.Show(repeat1 + "は既にフォルダ内にあります。上書きしますか?", ResourceStrings.GetString(38457), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dr3 == DialogResult.Yes)
                                 {
-                                    File.Delete(copathway);
+                                    File.Delete(zipPath);
                                 }
                                 else if (dr3 == DialogResult.No)
                                 {
@@ -1202,12 +1199,10 @@ namespace ChaDiModi
                             }
                         }
                         // ダイアログが沈静化したので続行
-                        string compressfilepath, compressfilename;
-                        compressfilepath = preFilename;
-                        compressfilename = System.IO.Path.GetFileName(compressfilepath);
-                        using (ZipArchive arch = System.IO.Compression.ZipFile.Open(copathway, System.IO.Compression.ZipArchiveMode.Create))
+                        string compressfilename = System.IO.Path.GetFileName(preFilename);
+                        using (ZipArchive arch = System.IO.Compression.ZipFile.Open(zipPath, System.IO.Compression.ZipArchiveMode.Create))
                         {
-                            System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(arch, compressfilepath, compressfilename, clevel);
+                            System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(arch, preFilename, compressfilename, clevel);
                         }
 
                         // 生成したCycファイルを削除

@@ -23,9 +23,7 @@ namespace ChaDiModi
             {
                 // Toggles GroupBIndex between 2 and 3, keeping SelectedGroup equal to it and
                 // ActiveRow on the other value; any other index is left unchanged.
-                int currentIndex = GroupBIndex;
-
-                if (currentIndex == 2)
+                if (GroupBIndex == 2)
                 {
                     GroupBIndex = 3;
                     SelectedGroup = 3;

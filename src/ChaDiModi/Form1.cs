@@ -495,9 +495,8 @@ namespace ChaDiModi
         /// </summary>
         private void LoadDataFile(int fileIndex)
         {
-            int index = fileIndex;
             ChannelInput input = new ChannelInput();
-            input.Index = index;
+            input.Index = fileIndex;
             input.Owner = this;
 
             // The comparison is exact, so only ".csv", ".CSV", ".zip" and ".ZIP" pass. Mixed case
