@@ -8,7 +8,6 @@ namespace ChaDiModi
 {
   public partial class Form1 : Form
   {
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void UpdateGroupAFields(object sender, EventArgs e)
     {
       // 单体单循环衰减和结果计算 #
@@ -87,7 +86,6 @@ namespace ChaDiModi
     }
 
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void UpdateGroupBFields(object sender, EventArgs e)
     {
       // 单体多循环衰减和结果计算 #
@@ -160,7 +158,6 @@ namespace ChaDiModi
     }
 
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void CalculateGroupAArea(object sender, EventArgs e)
     {
       if (string.IsNullOrEmpty(GroupASecondaryBox.Text))
@@ -183,7 +180,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void CalculateGroupBArea(object sender, EventArgs e)
     {
       if (string.IsNullOrEmpty(GroupBSecondaryBox.Text))
@@ -206,7 +202,6 @@ namespace ChaDiModi
     }
 
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void CalculateGroupAResult(object sender, EventArgs e)
     {
       // 自动计算循环内部衰减
@@ -231,7 +226,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void CalculateGroupBResult(object sender, EventArgs e)
     {
       // 自动计算循环内部衰减
@@ -255,7 +249,6 @@ namespace ChaDiModi
     }
 
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateRatedCapacity(object sender, EventArgs e)
     {
       // 电池容量α1
@@ -274,7 +267,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateDischargeRate(object sender, EventArgs e)
     {
       // 电池容量α2
@@ -291,7 +283,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateMaxCurrent(object sender, EventArgs e)
     {
       // OCV-4 !
@@ -310,7 +301,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateEndVoltage(object sender, EventArgs e)
     {
       // OCV-3 !
@@ -329,7 +319,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateNominalVoltage(object sender, EventArgs e)
     {
       // OCV-2 !
@@ -348,7 +337,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateChargeRate(object sender, EventArgs e)
     {
       // OCV-1 !
@@ -367,7 +355,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateInternalResistance(object sender, EventArgs e)
     {
       // OCV-0 !
@@ -386,7 +373,6 @@ namespace ChaDiModi
       }
     }
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private void ValidateCutoffCurrent(object sender, EventArgs e)
     {
       // ΔSOC QA hour
@@ -477,7 +463,6 @@ namespace ChaDiModi
     }
 
 
-    // ReSharper disable once UnusedMethodReturnValue.Local
     private int ValidateGroupA()
     {
       // 判断输入值是否为数值
