@@ -31,14 +31,14 @@ namespace ChaDiModi
             RadioButton08 = new RadioButton();
             RadioButton09 = new RadioButton();
             RadioButton10 = new RadioButton();
-            NominalVoltageBox = new TextBox();
+            CapacityMassBox = new TextBox();
             RadioButton11 = new RadioButton();
             RadioButton12 = new RadioButton();
-            MaxCurrentBox = new TextBox();
+            PowerMassBox = new TextBox();
             RadioButton13 = new RadioButton();
             RadioButton14 = new RadioButton();
             RadioButton15 = new RadioButton();
-            InternalResistanceBox = new TextBox();
+            EnergyMassBox = new TextBox();
             GroupAResultBox = new TextBox();
             GroupAPrimaryBox = new TextBox();
             GroupAAreaBox = new TextBox();
@@ -137,20 +137,20 @@ namespace ChaDiModi
             Label37 = new Label();
             GroupBox05 = new GroupBox();
             RadioButton16 = new RadioButton();
-            EndVoltageBox = new TextBox();
+            SecondPowerMassBox = new TextBox();
             RadioButton17 = new RadioButton();
             GroupBox06 = new GroupBox();
-            CutoffCurrentBox = new TextBox();
+            SecondEnergyMassBox = new TextBox();
             RadioButton18 = new RadioButton();
             RadioButton19 = new RadioButton();
             RadioButton20 = new RadioButton();
             GroupBox07 = new GroupBox();
             RadioButton21 = new RadioButton();
-            ChargeRateBox = new TextBox();
+            SecondCapacityMassBox = new TextBox();
             RadioButton22 = new RadioButton();
             RadioButton23 = new RadioButton();
             GroupBox08 = new GroupBox();
-            DischargeRateBox = new TextBox();
+            SecondRatedCapacityBox = new TextBox();
             RadioButton24 = new RadioButton();
             RadioButton25 = new RadioButton();
             RadioButton26 = new RadioButton();
@@ -451,14 +451,14 @@ namespace ChaDiModi
             RadioButton10.Text = ResourceStrings.GetString(39669);
             RadioButton10.UseVisualStyleBackColor = true;
             // 
-            // NominalVoltageBox
+            // CapacityMassBox
             // 
-            NominalVoltageBox.Location = new Point(13, 20);
-            NominalVoltageBox.Name = ResourceStrings.GetString(39580);
-            NominalVoltageBox.Size = new Size(73, 27);
-            NominalVoltageBox.TabIndex = 14;
-            NominalVoltageBox.TextChanged += ValidateNominalVoltage;
-            NominalVoltageBox.KeyPress += FilterDecimalKeys;
+            CapacityMassBox.Location = new Point(13, 20);
+            CapacityMassBox.Name = ResourceStrings.GetString(39580);
+            CapacityMassBox.Size = new Size(73, 27);
+            CapacityMassBox.TabIndex = 14;
+            CapacityMassBox.TextChanged += ValidateCapacityMass;
+            CapacityMassBox.KeyPress += FilterDecimalKeys;
             // 
             // RadioButton11
             // 
@@ -482,14 +482,14 @@ namespace ChaDiModi
             RadioButton12.Text = ResourceStrings.GetString(39504);
             RadioButton12.UseVisualStyleBackColor = true;
             // 
-            // MaxCurrentBox
+            // PowerMassBox
             // 
-            MaxCurrentBox.Location = new Point(11, 23);
-            MaxCurrentBox.Name = ResourceStrings.GetString(39517);
-            MaxCurrentBox.Size = new Size(73, 27);
-            MaxCurrentBox.TabIndex = 14;
-            MaxCurrentBox.TextChanged += ValidateMaxCurrent;
-            MaxCurrentBox.KeyPress += FilterDecimalKeys;
+            PowerMassBox.Location = new Point(11, 23);
+            PowerMassBox.Name = ResourceStrings.GetString(39517);
+            PowerMassBox.Size = new Size(73, 27);
+            PowerMassBox.TabIndex = 14;
+            PowerMassBox.TextChanged += ValidatePowerMass;
+            PowerMassBox.KeyPress += FilterDecimalKeys;
             // 
             // RadioButton13
             // 
@@ -523,14 +523,14 @@ namespace ChaDiModi
             RadioButton15.Text = ResourceStrings.GetString(39669);
             RadioButton15.UseVisualStyleBackColor = true;
             // 
-            // InternalResistanceBox
+            // EnergyMassBox
             // 
-            InternalResistanceBox.Location = new Point(9, 23);
-            InternalResistanceBox.Name = ResourceStrings.GetString(39469);
-            InternalResistanceBox.Size = new Size(73, 27);
-            InternalResistanceBox.TabIndex = 14;
-            InternalResistanceBox.TextChanged += ValidateInternalResistance;
-            InternalResistanceBox.KeyPress += FilterDecimalKeys;
+            EnergyMassBox.Location = new Point(9, 23);
+            EnergyMassBox.Name = ResourceStrings.GetString(39469);
+            EnergyMassBox.Size = new Size(73, 27);
+            EnergyMassBox.TabIndex = 14;
+            EnergyMassBox.TextChanged += ValidateEnergyMass;
+            EnergyMassBox.KeyPress += FilterDecimalKeys;
             // 
             // GroupAResultBox
             // 
@@ -802,7 +802,7 @@ namespace ChaDiModi
             // GroupBox01
             // 
             GroupBox01.Controls.Add(RadioButton11);
-            GroupBox01.Controls.Add(MaxCurrentBox);
+            GroupBox01.Controls.Add(PowerMassBox);
             GroupBox01.Controls.Add(RadioButton12);
             GroupBox01.Location = new Point(304, 320);
             GroupBox01.Name = ResourceStrings.GetString(39318);
@@ -813,7 +813,7 @@ namespace ChaDiModi
             // 
             // GroupBox02
             // 
-            GroupBox02.Controls.Add(InternalResistanceBox);
+            GroupBox02.Controls.Add(EnergyMassBox);
             GroupBox02.Controls.Add(RadioButton13);
             GroupBox02.Controls.Add(RadioButton15);
             GroupBox02.Controls.Add(RadioButton14);
@@ -827,7 +827,7 @@ namespace ChaDiModi
             // GroupBox03
             // 
             GroupBox03.Controls.Add(RadioButton08);
-            GroupBox03.Controls.Add(NominalVoltageBox);
+            GroupBox03.Controls.Add(CapacityMassBox);
             GroupBox03.Controls.Add(RadioButton10);
             GroupBox03.Controls.Add(RadioButton09);
             GroupBox03.Location = new Point(301, 261);
@@ -1476,7 +1476,7 @@ namespace ChaDiModi
             // GroupBox05
             // 
             GroupBox05.Controls.Add(RadioButton16);
-            GroupBox05.Controls.Add(EndVoltageBox);
+            GroupBox05.Controls.Add(SecondPowerMassBox);
             GroupBox05.Controls.Add(RadioButton17);
             GroupBox05.Location = new Point(304, 320);
             GroupBox05.Name = ResourceStrings.GetString(40308);
@@ -1495,14 +1495,14 @@ namespace ChaDiModi
             RadioButton16.Text = ResourceStrings.GetString(39495);
             RadioButton16.UseVisualStyleBackColor = true;
             // 
-            // EndVoltageBox
+            // SecondPowerMassBox
             // 
-            EndVoltageBox.Location = new Point(11, 23);
-            EndVoltageBox.Name = ResourceStrings.GetString(40214);
-            EndVoltageBox.Size = new Size(73, 27);
-            EndVoltageBox.TabIndex = 14;
-            EndVoltageBox.TextChanged += ValidateEndVoltage;
-            EndVoltageBox.KeyPress += FilterDecimalKeys;
+            SecondPowerMassBox.Location = new Point(11, 23);
+            SecondPowerMassBox.Name = ResourceStrings.GetString(40214);
+            SecondPowerMassBox.Size = new Size(73, 27);
+            SecondPowerMassBox.TabIndex = 14;
+            SecondPowerMassBox.TextChanged += ValidateSecondPowerMass;
+            SecondPowerMassBox.KeyPress += FilterDecimalKeys;
             // 
             // RadioButton17
             // 
@@ -1518,7 +1518,7 @@ namespace ChaDiModi
             // 
             // GroupBox06
             // 
-            GroupBox06.Controls.Add(CutoffCurrentBox);
+            GroupBox06.Controls.Add(SecondEnergyMassBox);
             GroupBox06.Controls.Add(RadioButton18);
             GroupBox06.Controls.Add(RadioButton19);
             GroupBox06.Controls.Add(RadioButton20);
@@ -1529,14 +1529,14 @@ namespace ChaDiModi
             GroupBox06.TabStop = false;
             GroupBox06.Text = ResourceStrings.GetString(39350);
             // 
-            // CutoffCurrentBox
+            // SecondEnergyMassBox
             // 
-            CutoffCurrentBox.Location = new Point(9, 23);
-            CutoffCurrentBox.Name = ResourceStrings.GetString(41669);
-            CutoffCurrentBox.Size = new Size(73, 27);
-            CutoffCurrentBox.TabIndex = 14;
-            CutoffCurrentBox.TextChanged += ValidateCutoffCurrent;
-            CutoffCurrentBox.KeyPress += FilterDecimalKeys;
+            SecondEnergyMassBox.Location = new Point(9, 23);
+            SecondEnergyMassBox.Name = ResourceStrings.GetString(41669);
+            SecondEnergyMassBox.Size = new Size(73, 27);
+            SecondEnergyMassBox.TabIndex = 14;
+            SecondEnergyMassBox.TextChanged += ValidateSecondEnergyMass;
+            SecondEnergyMassBox.KeyPress += FilterDecimalKeys;
             // 
             // RadioButton18
             // 
@@ -1573,7 +1573,7 @@ namespace ChaDiModi
             // GroupBox07
             // 
             GroupBox07.Controls.Add(RadioButton21);
-            GroupBox07.Controls.Add(ChargeRateBox);
+            GroupBox07.Controls.Add(SecondCapacityMassBox);
             GroupBox07.Controls.Add(RadioButton22);
             GroupBox07.Controls.Add(RadioButton23);
             GroupBox07.Location = new Point(301, 261);
@@ -1593,14 +1593,14 @@ namespace ChaDiModi
             RadioButton21.Text = ResourceStrings.GetString(39635);
             RadioButton21.UseVisualStyleBackColor = true;
             // 
-            // ChargeRateBox
+            // SecondCapacityMassBox
             // 
-            ChargeRateBox.Location = new Point(13, 20);
-            ChargeRateBox.Name = ResourceStrings.GetString(41646);
-            ChargeRateBox.Size = new Size(73, 27);
-            ChargeRateBox.TabIndex = 14;
-            ChargeRateBox.TextChanged += ValidateChargeRate;
-            ChargeRateBox.KeyPress += FilterDecimalKeys;
+            SecondCapacityMassBox.Location = new Point(13, 20);
+            SecondCapacityMassBox.Name = ResourceStrings.GetString(41646);
+            SecondCapacityMassBox.Size = new Size(73, 27);
+            SecondCapacityMassBox.TabIndex = 14;
+            SecondCapacityMassBox.TextChanged += ValidateSecondCapacityMass;
+            SecondCapacityMassBox.KeyPress += FilterDecimalKeys;
             // 
             // RadioButton22
             // 
@@ -1626,7 +1626,7 @@ namespace ChaDiModi
             // 
             // GroupBox08
             // 
-            GroupBox08.Controls.Add(DischargeRateBox);
+            GroupBox08.Controls.Add(SecondRatedCapacityBox);
             GroupBox08.Controls.Add(RadioButton24);
             GroupBox08.Controls.Add(RadioButton25);
             GroupBox08.Controls.Add(RadioButton26);
@@ -1637,14 +1637,14 @@ namespace ChaDiModi
             GroupBox08.TabStop = false;
             GroupBox08.Text = ResourceStrings.GetString(39248);
             // 
-            // DischargeRateBox
+            // SecondRatedCapacityBox
             // 
-            DischargeRateBox.Location = new Point(9, 23);
-            DischargeRateBox.Name = ResourceStrings.GetString(41562);
-            DischargeRateBox.Size = new Size(73, 27);
-            DischargeRateBox.TabIndex = 14;
-            DischargeRateBox.TextChanged += ValidateDischargeRate;
-            DischargeRateBox.KeyPress += FilterDecimalKeys;
+            SecondRatedCapacityBox.Location = new Point(9, 23);
+            SecondRatedCapacityBox.Name = ResourceStrings.GetString(41562);
+            SecondRatedCapacityBox.Size = new Size(73, 27);
+            SecondRatedCapacityBox.TabIndex = 14;
+            SecondRatedCapacityBox.TextChanged += ValidateSecondRatedCapacity;
+            SecondRatedCapacityBox.KeyPress += FilterDecimalKeys;
             // 
             // RadioButton24
             // 

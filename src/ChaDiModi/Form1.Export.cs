@@ -381,13 +381,13 @@ namespace ChaDiModi
                         writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
-                    if (string.IsNullOrEmpty(NominalVoltageBox.Text))
+                    if (string.IsNullOrEmpty(CapacityMassBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37825));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37848) + NominalVoltageBox.Text);
+                        writer.Write(ResourceStrings.GetString(37848) + CapacityMassBox.Text);
                     }
                     if (RadioButton10.Checked == true)
                     {
@@ -402,13 +402,13 @@ namespace ChaDiModi
                         writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
-                    if (string.IsNullOrEmpty(InternalResistanceBox.Text))
+                    if (string.IsNullOrEmpty(EnergyMassBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37873));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37762) + InternalResistanceBox.Text);
+                        writer.Write(ResourceStrings.GetString(37762) + EnergyMassBox.Text);
                     }
                     if (RadioButton14.Checked == true)
                     {
@@ -419,13 +419,13 @@ namespace ChaDiModi
                         writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
-                    if (string.IsNullOrEmpty(MaxCurrentBox.Text))
+                    if (string.IsNullOrEmpty(PowerMassBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37781));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37798) + MaxCurrentBox.Text);
+                        writer.Write(ResourceStrings.GetString(37798) + PowerMassBox.Text);
                     }
                     if (RadioButton12.Checked == true)
                     {
@@ -507,13 +507,13 @@ namespace ChaDiModi
                         writer.Write(Label37.Text + "\r\n");
                     }
 
-                    if (string.IsNullOrEmpty(DischargeRateBox.Text))
+                    if (string.IsNullOrEmpty(SecondRatedCapacityBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37376));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37413) + DischargeRateBox.Text);
+                        writer.Write(ResourceStrings.GetString(37413) + SecondRatedCapacityBox.Text);
                     }
                     if (RadioButton25.Checked == true)
                     {
@@ -528,13 +528,13 @@ namespace ChaDiModi
                         writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
-                    if (string.IsNullOrEmpty(ChargeRateBox.Text))
+                    if (string.IsNullOrEmpty(SecondCapacityMassBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37825));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37848) + ChargeRateBox.Text);
+                        writer.Write(ResourceStrings.GetString(37848) + SecondCapacityMassBox.Text);
                     }
                     if (RadioButton22.Checked == true)
                     {
@@ -549,13 +549,13 @@ namespace ChaDiModi
                         writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
-                    if (string.IsNullOrEmpty(CutoffCurrentBox.Text))
+                    if (string.IsNullOrEmpty(SecondEnergyMassBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37873));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37762) + CutoffCurrentBox.Text);
+                        writer.Write(ResourceStrings.GetString(37762) + SecondEnergyMassBox.Text);
                     }
                     if (RadioButton20.Checked == true)
                     {
@@ -566,13 +566,13 @@ namespace ChaDiModi
                         writer.WriteLine(ResourceStrings.GetString(37829));
                     }
 
-                    if (string.IsNullOrEmpty(EndVoltageBox.Text))
+                    if (string.IsNullOrEmpty(SecondPowerMassBox.Text))
                     {
                         writer.Write(ResourceStrings.GetString(37781));
                     }
                     else
                     {
-                        writer.Write(ResourceStrings.GetString(37798) + EndVoltageBox.Text);
+                        writer.Write(ResourceStrings.GetString(37798) + SecondPowerMassBox.Text);
                     }
                     if (RadioButton17.Checked == true)
                     {

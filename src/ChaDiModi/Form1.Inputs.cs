@@ -267,14 +267,14 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateDischargeRate(object sender, EventArgs e)
+    private void ValidateSecondRatedCapacity(object sender, EventArgs e)
     {
       // 电池容量α2
       try
       {
-        if (!string.IsNullOrEmpty(DischargeRateBox.Text))
+        if (!string.IsNullOrEmpty(SecondRatedCapacityBox.Text))
         {
-          Double.Parse(DischargeRateBox.Text);
+          Double.Parse(SecondRatedCapacityBox.Text);
         }
       }
       catch (FormatException)
@@ -283,16 +283,16 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateMaxCurrent(object sender, EventArgs e)
+    private void ValidatePowerMass(object sender, EventArgs e)
     {
       // OCV-4 !
 
       // 对OCV-4的数值进行数值检验
       try
       {
-        if (!string.IsNullOrEmpty(MaxCurrentBox.Text))
+        if (!string.IsNullOrEmpty(PowerMassBox.Text))
         {
-          Double.Parse(MaxCurrentBox.Text);
+          Double.Parse(PowerMassBox.Text);
         }
       }
       catch (FormatException)
@@ -301,16 +301,16 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateEndVoltage(object sender, EventArgs e)
+    private void ValidateSecondPowerMass(object sender, EventArgs e)
     {
       // OCV-3 !
 
       // 对OCV-3的数值进行数值检验
       try
       {
-        if (!string.IsNullOrEmpty(EndVoltageBox.Text))
+        if (!string.IsNullOrEmpty(SecondPowerMassBox.Text))
         {
-          Double.Parse(EndVoltageBox.Text);
+          Double.Parse(SecondPowerMassBox.Text);
         }
       }
       catch (FormatException)
@@ -319,16 +319,16 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateNominalVoltage(object sender, EventArgs e)
+    private void ValidateCapacityMass(object sender, EventArgs e)
     {
       // OCV-2 !
 
       // 对OCV-2的数值进行数值检验
       try
       {
-        if (!string.IsNullOrEmpty(NominalVoltageBox.Text))
+        if (!string.IsNullOrEmpty(CapacityMassBox.Text))
         {
-          Double.Parse(NominalVoltageBox.Text);
+          Double.Parse(CapacityMassBox.Text);
         }
       }
       catch (FormatException)
@@ -337,16 +337,16 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateChargeRate(object sender, EventArgs e)
+    private void ValidateSecondCapacityMass(object sender, EventArgs e)
     {
       // OCV-1 !
 
       // 对OCV-1的数值进行数值检验
       try
       {
-        if (!string.IsNullOrEmpty(ChargeRateBox.Text))
+        if (!string.IsNullOrEmpty(SecondCapacityMassBox.Text))
         {
-          Double.Parse(ChargeRateBox.Text);
+          Double.Parse(SecondCapacityMassBox.Text);
         }
       }
       catch (FormatException)
@@ -355,16 +355,16 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateInternalResistance(object sender, EventArgs e)
+    private void ValidateEnergyMass(object sender, EventArgs e)
     {
       // OCV-0 !
 
       // 对OCV-0的数值进行数值检验
       try
       {
-        if (!string.IsNullOrEmpty(InternalResistanceBox.Text))
+        if (!string.IsNullOrEmpty(EnergyMassBox.Text))
         {
-          Double.Parse(InternalResistanceBox.Text);
+          Double.Parse(EnergyMassBox.Text);
         }
       }
       catch (FormatException)
@@ -373,16 +373,16 @@ namespace ChaDiModi
       }
     }
 
-    private void ValidateCutoffCurrent(object sender, EventArgs e)
+    private void ValidateSecondEnergyMass(object sender, EventArgs e)
     {
       // ΔSOC QA hour
 
       // 对ΔSOC QA hour的数值进行数值检验
       try
       {
-        if (!string.IsNullOrEmpty(CutoffCurrentBox.Text))
+        if (!string.IsNullOrEmpty(SecondEnergyMassBox.Text))
         {
-          Double.Parse(CutoffCurrentBox.Text);
+          Double.Parse(SecondEnergyMassBox.Text);
         }
       }
       catch (FormatException)
@@ -484,9 +484,9 @@ namespace ChaDiModi
 
       try
       {
-        if (!string.IsNullOrEmpty(NominalVoltageBox.Text))
+        if (!string.IsNullOrEmpty(CapacityMassBox.Text))
         {
-          Double.Parse(NominalVoltageBox.Text);
+          Double.Parse(CapacityMassBox.Text);
         }
       }
       catch (FormatException)
@@ -497,9 +497,9 @@ namespace ChaDiModi
 
       try
       {
-        if (!string.IsNullOrEmpty(MaxCurrentBox.Text))
+        if (!string.IsNullOrEmpty(PowerMassBox.Text))
         {
-          Double.Parse(MaxCurrentBox.Text);
+          Double.Parse(PowerMassBox.Text);
         }
       }
       catch (FormatException)
@@ -510,9 +510,9 @@ namespace ChaDiModi
 
       try
       {
-        if (!string.IsNullOrEmpty(InternalResistanceBox.Text))
+        if (!string.IsNullOrEmpty(EnergyMassBox.Text))
         {
-          Double.Parse(InternalResistanceBox.Text);
+          Double.Parse(EnergyMassBox.Text);
         }
       }
       catch (FormatException)
@@ -604,9 +604,9 @@ namespace ChaDiModi
       // 判断本次模拟用电池的容量 #
       try
       {
-        if (!string.IsNullOrEmpty(DischargeRateBox.Text))
+        if (!string.IsNullOrEmpty(SecondRatedCapacityBox.Text))
         {
-          Double.Parse(DischargeRateBox.Text);
+          Double.Parse(SecondRatedCapacityBox.Text);
         }
       }
       catch (FormatException)
@@ -618,9 +618,9 @@ namespace ChaDiModi
 
       try
       {
-        if (!string.IsNullOrEmpty(ChargeRateBox.Text))
+        if (!string.IsNullOrEmpty(SecondCapacityMassBox.Text))
         {
-          Double.Parse(ChargeRateBox.Text);
+          Double.Parse(SecondCapacityMassBox.Text);
         }
       }
       catch (FormatException)
@@ -631,9 +631,9 @@ namespace ChaDiModi
 
       try
       {
-        if (!string.IsNullOrEmpty(EndVoltageBox.Text))
+        if (!string.IsNullOrEmpty(SecondPowerMassBox.Text))
         {
-          Double.Parse(EndVoltageBox.Text);
+          Double.Parse(SecondPowerMassBox.Text);
         }
       }
       catch (FormatException)
@@ -644,9 +644,9 @@ namespace ChaDiModi
 
       try
       {
-        if (!string.IsNullOrEmpty(CutoffCurrentBox.Text))
+        if (!string.IsNullOrEmpty(SecondEnergyMassBox.Text))
         {
-          Double.Parse(CutoffCurrentBox.Text);
+          Double.Parse(SecondEnergyMassBox.Text);
         }
       }
       catch (FormatException)

@@ -569,10 +569,10 @@ public partial class Form1 : Form
 				}
 				else if (input.Index == 2)
 				{
-					DischargeRateBox.Text = fields[1];
+					SecondRatedCapacityBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						DischargeRateBox.Clear();
+						SecondRatedCapacityBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43019))
 					{
@@ -592,10 +592,10 @@ public partial class Form1 : Form
 			{
 				if (input.Index == 1)
 				{
-					NominalVoltageBox.Text = fields[1];
+					CapacityMassBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						NominalVoltageBox.Clear();
+						CapacityMassBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43019))
 					{
@@ -612,10 +612,10 @@ public partial class Form1 : Form
 				}
 				else if (input.Index == 2)
 				{
-					ChargeRateBox.Text = fields[1];
+					SecondCapacityMassBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						ChargeRateBox.Clear();
+						SecondCapacityMassBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43019))
 					{
@@ -635,10 +635,10 @@ public partial class Form1 : Form
 			{
 				if (input.Index == 1)
 				{
-					InternalResistanceBox.Text = fields[1];
+					EnergyMassBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						InternalResistanceBox.Clear();
+						EnergyMassBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43019))
 					{
@@ -655,10 +655,10 @@ public partial class Form1 : Form
 				}
 				else if (input.Index == 2)
 				{
-					CutoffCurrentBox.Text = fields[1];
+					SecondEnergyMassBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						CutoffCurrentBox.Clear();
+						SecondEnergyMassBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43019))
 					{
@@ -678,10 +678,10 @@ public partial class Form1 : Form
 			{
 				if (input.Index == 1)
 				{
-					MaxCurrentBox.Text = fields[1];
+					PowerMassBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						MaxCurrentBox.Clear();
+						PowerMassBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43027))
 					{
@@ -694,10 +694,10 @@ public partial class Form1 : Form
 				}
 				else if (input.Index == 2)
 				{
-					EndVoltageBox.Text = fields[1];
+					SecondPowerMassBox.Text = fields[1];
 					if (double.Parse(fields[1]) < 0.0)
 					{
-						EndVoltageBox.Clear();
+						SecondPowerMassBox.Clear();
 					}
 					else if (fields[2] == ResourceStrings.GetString(43027))
 					{

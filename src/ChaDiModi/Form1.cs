@@ -223,9 +223,9 @@ namespace ChaDiModi
         private System.Windows.Forms.RadioButton RadioButton01;
         private System.Windows.Forms.RadioButton RadioButton02;
         private System.Windows.Forms.RadioButton RadioButton03;
-        private System.Windows.Forms.TextBox NominalVoltageBox;
-        private System.Windows.Forms.TextBox MaxCurrentBox;
-        private System.Windows.Forms.TextBox InternalResistanceBox;
+        private System.Windows.Forms.TextBox CapacityMassBox;
+        private System.Windows.Forms.TextBox PowerMassBox;
+        private System.Windows.Forms.TextBox EnergyMassBox;
         private System.Windows.Forms.TextBox GroupAPrimaryBox;
         private System.Windows.Forms.TextBox GroupAMidBox;
         private System.Windows.Forms.TextBox GroupAEndBox;
@@ -316,20 +316,20 @@ namespace ChaDiModi
         private System.Windows.Forms.Label Label37;
         private System.Windows.Forms.GroupBox GroupBox05;
         private System.Windows.Forms.RadioButton RadioButton16;
-        private System.Windows.Forms.TextBox EndVoltageBox;
+        private System.Windows.Forms.TextBox SecondPowerMassBox;
         private System.Windows.Forms.RadioButton RadioButton17;
         private System.Windows.Forms.GroupBox GroupBox06;
-        private System.Windows.Forms.TextBox CutoffCurrentBox;
+        private System.Windows.Forms.TextBox SecondEnergyMassBox;
         private System.Windows.Forms.RadioButton RadioButton18;
         private System.Windows.Forms.RadioButton RadioButton19;
         private System.Windows.Forms.RadioButton RadioButton20;
         private System.Windows.Forms.GroupBox GroupBox07;
         private System.Windows.Forms.RadioButton RadioButton21;
-        private System.Windows.Forms.TextBox ChargeRateBox;
+        private System.Windows.Forms.TextBox SecondCapacityMassBox;
         private System.Windows.Forms.RadioButton RadioButton22;
         private System.Windows.Forms.RadioButton RadioButton23;
         private System.Windows.Forms.GroupBox GroupBox08;
-        private System.Windows.Forms.TextBox DischargeRateBox;
+        private System.Windows.Forms.TextBox SecondRatedCapacityBox;
         private System.Windows.Forms.RadioButton RadioButton24;
         private System.Windows.Forms.RadioButton RadioButton25;
         private System.Windows.Forms.RadioButton RadioButton26;
@@ -775,72 +775,72 @@ namespace ChaDiModi
             {
                 try
                 {
-                    // The density units take their divisor from NominalVoltageBox and the
+                    // The density units take their divisor from CapacityMassBox and the
                     // RadioButton08 to 10 group, not from the rated capacity box.
-                    if (!String.IsNullOrEmpty(NominalVoltageBox.Text)) { data = double.Parse(NominalVoltageBox.Text); }
+                    if (!String.IsNullOrEmpty(CapacityMassBox.Text)) { data = double.Parse(CapacityMassBox.Text); }
 
 
                     if (RadioButton10.Checked) { data = data / 1000; }
                     else if (RadioButton08.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { NominalVoltageBox.Clear(); data = 1; }
+                catch (FormatException) { CapacityMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Capacity_density [Ah/g]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(NominalVoltageBox.Text)) { data = double.Parse(NominalVoltageBox.Text); }
+                    if (!String.IsNullOrEmpty(CapacityMassBox.Text)) { data = double.Parse(CapacityMassBox.Text); }
 
                     if (RadioButton10.Checked) { data = data / 1000 / 1000; }
                     else if (RadioButton09.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { NominalVoltageBox.Clear(); data = 1; }
+                catch (FormatException) { CapacityMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Energy_Density [Wh/kg]")
             {
                 try
                 {
-                    // The energy-density units read InternalResistanceBox and the RadioButton13 to
+                    // The energy-density units read EnergyMassBox and the RadioButton13 to
                     // 15 group.
-                    if (!String.IsNullOrEmpty(InternalResistanceBox.Text)) { data = double.Parse(InternalResistanceBox.Text); }
+                    if (!String.IsNullOrEmpty(EnergyMassBox.Text)) { data = double.Parse(EnergyMassBox.Text); }
 
                     if (RadioButton15.Checked) { data = data / 1000; }
                     else if (RadioButton13.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { InternalResistanceBox.Clear(); data = 1; }
+                catch (FormatException) { EnergyMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Energy_Density [kWh/kg]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(InternalResistanceBox.Text)) { data = double.Parse(InternalResistanceBox.Text); }
+                    if (!String.IsNullOrEmpty(EnergyMassBox.Text)) { data = double.Parse(EnergyMassBox.Text); }
 
                     if (RadioButton15.Checked) { data = data / 1000 / 1000; }
                     else if (RadioButton14.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { InternalResistanceBox.Clear(); data = 1; }
+                catch (FormatException) { EnergyMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Power_Density [W/kg]")
             {
                 try
                 {
-                    // The power-density units read MaxCurrentBox. Only RadioButton11 or
+                    // The power-density units read PowerMassBox. Only RadioButton11 or
                     // RadioButton12 changes the entered value, by a factor of 1000.
-                    if (!String.IsNullOrEmpty(MaxCurrentBox.Text)) { data = double.Parse(MaxCurrentBox.Text); }
+                    if (!String.IsNullOrEmpty(PowerMassBox.Text)) { data = double.Parse(PowerMassBox.Text); }
 
                     if (RadioButton11.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { MaxCurrentBox.Clear(); data = 1; }
+                catch (FormatException) { PowerMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Power_Density [kW/kg]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(MaxCurrentBox.Text)) { data = double.Parse(MaxCurrentBox.Text); }
+                    if (!String.IsNullOrEmpty(PowerMassBox.Text)) { data = double.Parse(PowerMassBox.Text); }
 
                     if (RadioButton12.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { MaxCurrentBox.Clear(); data = 1; }
+                catch (FormatException) { PowerMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Resistance [Ohm]" || ComboBox07.Text == "Resistance [mOhm]")
             {
@@ -910,87 +910,87 @@ namespace ChaDiModi
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(DischargeRateBox.Text)) { data = double.Parse(DischargeRateBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondRatedCapacityBox.Text)) { data = double.Parse(SecondRatedCapacityBox.Text); }
 
                     if (RadioButton25.Checked) { data = data / 1000; }
                     else if (RadioButton24.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { DischargeRateBox.Clear(); data = 1; }
+                catch (FormatException) { SecondRatedCapacityBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Capacity [Ah]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(DischargeRateBox.Text)) { data = double.Parse(DischargeRateBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondRatedCapacityBox.Text)) { data = double.Parse(SecondRatedCapacityBox.Text); }
 
                     if (RadioButton25.Checked) { data = data / 1000 / 1000; }
                     else if (RadioButton26.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { DischargeRateBox.Clear(); data = 1; }
+                catch (FormatException) { SecondRatedCapacityBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Capacity_density [mAh/g]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(ChargeRateBox.Text)) { data = double.Parse(ChargeRateBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondCapacityMassBox.Text)) { data = double.Parse(SecondCapacityMassBox.Text); }
 
                     if (RadioButton22.Checked) { data = data / 1000; }
                     else if (RadioButton21.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { ChargeRateBox.Clear(); data = 1; }
+                catch (FormatException) { SecondCapacityMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Capacity_density [Ah/g]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(ChargeRateBox.Text)) { data = double.Parse(ChargeRateBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondCapacityMassBox.Text)) { data = double.Parse(SecondCapacityMassBox.Text); }
 
                     if (RadioButton22.Checked) { data = data / 1000 / 1000; }
                     else if (RadioButton23.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { ChargeRateBox.Clear(); data = 1; }
+                catch (FormatException) { SecondCapacityMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Energy_Density [Wh/kg]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(CutoffCurrentBox.Text)) { data = double.Parse(CutoffCurrentBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondEnergyMassBox.Text)) { data = double.Parse(SecondEnergyMassBox.Text); }
 
                     if (RadioButton19.Checked) { data = data / 1000; }
                     else if (RadioButton18.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { CutoffCurrentBox.Clear(); data = 1; }
+                catch (FormatException) { SecondEnergyMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Energy_Density [kWh/kg]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(CutoffCurrentBox.Text)) { data = double.Parse(CutoffCurrentBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondEnergyMassBox.Text)) { data = double.Parse(SecondEnergyMassBox.Text); }
 
                     if (RadioButton19.Checked) { data = data / 1000 / 1000; }
                     else if (RadioButton20.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { CutoffCurrentBox.Clear(); data = 1; }
+                catch (FormatException) { SecondEnergyMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Power_Density [W/kg]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(EndVoltageBox.Text)) { data = double.Parse(EndVoltageBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondPowerMassBox.Text)) { data = double.Parse(SecondPowerMassBox.Text); }
 
                     if (RadioButton16.Checked) { data = data * 1000; }
                 }
-                catch (FormatException) { EndVoltageBox.Clear(); data = 1; }
+                catch (FormatException) { SecondPowerMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Power_Density [kW/kg]")
             {
                 try
                 {
-                    if (!String.IsNullOrEmpty(EndVoltageBox.Text)) { data = double.Parse(EndVoltageBox.Text); }
+                    if (!String.IsNullOrEmpty(SecondPowerMassBox.Text)) { data = double.Parse(SecondPowerMassBox.Text); }
 
                     if (RadioButton17.Checked) { data = data / 1000; }
                 }
-                catch (FormatException) { EndVoltageBox.Clear(); data = 1; }
+                catch (FormatException) { SecondPowerMassBox.Clear(); data = 1; }
             }
             else if (ComboBox07.Text == "Resistance [Ohm]" || ComboBox07.Text == "Resistance [mOhm]")
             {
