@@ -155,17 +155,17 @@ namespace ChaDiModi
 
         private void HandleFirstFileDrop(object sender, DragEventArgs e)
         {
-            string[] Files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             // Only the first file is used when several files are dropped. The number passed to
             // LoadDataFile picks which data group is loaded.
-            SourceFilePath = Files[0];
+            SourceFilePath = files[0];
             LoadDataFile(1);
         }
 
         private void HandleSecondFileDrop(object sender, DragEventArgs e)
         {
-            string[] Files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            SourceFilePath = Files[0];
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            SourceFilePath = files[0];
             LoadDataFile(2);
         }
 
@@ -197,9 +197,9 @@ namespace ChaDiModi
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && Components != null)
+            if (disposing && components != null)
             {
-                Components.Dispose();
+                components.Dispose();
             }
             // The base class is disposed last, after the form's own components.
             base.Dispose(disposing);

@@ -171,8 +171,8 @@ namespace ChaDiModi
         // Computes (d/2)·(d/2)·π/100 from the one box's value, e.g. 10 → 5·5·π/100 ≈ 0.785.
         // Division binds left to right, so the expression is ((d/2)·d/2)·π/100. A value that does
         // not parse leaves the old area shown, because only the message box runs.
-        double T = Double.Parse(GroupASecondaryBox.Text) / 2 * Double.Parse(GroupASecondaryBox.Text) / 2 * Math.PI / 100;
-        GroupAAreaBox.Text = $@"{T}";
+        double area = Double.Parse(GroupASecondaryBox.Text) / 2 * Double.Parse(GroupASecondaryBox.Text) / 2 * Math.PI / 100;
+        GroupAAreaBox.Text = $@"{area}";
       }
       catch (FormatException)
       {
@@ -192,8 +192,8 @@ namespace ChaDiModi
       {
         // Same (d/2)²·π/100 formula as group A, from the secondary box, the box that is enabled
         // in mode three.
-        double T = Double.Parse(GroupBSecondaryBox.Text) / 2 * Double.Parse(GroupBSecondaryBox.Text) / 2 * Math.PI / 100;
-        GroupBAreaBox.Text = $@"{T}";
+        double area = Double.Parse(GroupBSecondaryBox.Text) / 2 * Double.Parse(GroupBSecondaryBox.Text) / 2 * Math.PI / 100;
+        GroupBAreaBox.Text = $@"{area}";
       }
       catch (FormatException)
       {
@@ -217,8 +217,8 @@ namespace ChaDiModi
         // Product of the three SOC-mode inputs divided by 100, e.g. 2·50·80/100 = 80. An empty box
         // has already cleared the result and returned, so this only runs when all three boxes hold
         // text.
-        double X3 = Double.Parse(GroupAStartBox.Text) * Double.Parse(GroupAMidBox.Text) * Double.Parse(GroupAEndBox.Text) / 100;
-        GroupAResultBox.Text = $@"{X3}";
+        double result = Double.Parse(GroupAStartBox.Text) * Double.Parse(GroupAMidBox.Text) * Double.Parse(GroupAEndBox.Text) / 100;
+        GroupAResultBox.Text = $@"{result}";
       }
       catch (FormatException)
       {
@@ -239,8 +239,8 @@ namespace ChaDiModi
       try
       {
         // Same start·mid·end/100 product as group A, e.g. 1·20·30/100 = 6.
-        double X3 = Double.Parse(GroupBStartBox.Text) * Double.Parse(GroupBMidBox.Text) * Double.Parse(GroupBEndBox.Text) / 100;
-        GroupBResultBox.Text = $@"{X3}";
+        double result = Double.Parse(GroupBStartBox.Text) * Double.Parse(GroupBMidBox.Text) * Double.Parse(GroupBEndBox.Text) / 100;
+        GroupBResultBox.Text = $@"{result}";
       }
       catch (FormatException)
       {

@@ -207,7 +207,7 @@ namespace ChaDiModi
 
         private double CapacityFactorLimit = 0.95;
 
-        private IContainer Components;
+        private IContainer components;
         private System.Windows.Forms.Label Label01;
         private System.Windows.Forms.Label Label02;
         private System.Windows.Forms.Label Label03;
