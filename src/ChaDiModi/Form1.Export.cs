@@ -708,7 +708,7 @@ namespace ChaDiModi
                 else
                 {
                     // Reference cycle indexes for the percentage columns. With the checkbox ticked
-                    // they come from MaxChargeCapacityCycle–D. Otherwise all four use the typed 1-based cycle
+                    // they come from the four Max*Cycle fields. Otherwise all four use the typed 1-based cycle
                     // minus one, so typing 1 uses cycle index 0. int.Parse throws on empty or
                     // non-numeric text.
                     int refBunbo;
